@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Car_test : MonoBehaviour
+{
+	public virtual void Main()
+	{
+	}
+}

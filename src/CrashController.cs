@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CrashController : MonoBehaviour
+{
+	public virtual void OnCollisionEnter(Collision collInfo)
+	{
+		float num = default(float);
+		num = collInfo.relativeVelocity.magnitude * 0.08f;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

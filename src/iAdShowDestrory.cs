@@ -1,0 +1,9 @@
+/*
+ * A component with no members, adding no behaviour when attached.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class iAdShowDestrory : MonoBehaviour {
+	
+}
