@@ -1275,19 +1275,19 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     LapTimechange = LapTimechange + iHundredths;
                 }
                 singlerace = int.Parse(LapTimechange);
-                time1 = Recors1[JSelectMenu.PistaSelect - 1].ToString();
+                time1 = Recors1[(int)(JSelectMenu.PistaSelect - 1)].ToString();
                 min1 = time1.Substring(0, 2);
                 sec1 = time1.Substring(3, 2);
                 mls1 = time1.Substring(6, 2);
                 time1 = min1 + sec1 + mls1;
                 numcount = int.Parse(time1);
-                time2 = Recors2[JSelectMenu.PistaSelect - 1].ToString();
+                time2 = Recors2[(int)(JSelectMenu.PistaSelect - 1)].ToString();
                 min1 = time2.Substring(0, 2);
                 sec1 = time2.Substring(3, 2);
                 mls1 = time2.Substring(6, 2);
                 time2 = min1 + sec1 + mls1;
                 numcount1 = int.Parse(time2);
-                time3 = Recors3[JSelectMenu.PistaSelect - 1].ToString();
+                time3 = Recors3[(int)(JSelectMenu.PistaSelect - 1)].ToString();
                 min1 = time3.Substring(0, 2);
                 sec1 = time3.Substring(3, 2);
                 mls1 = time3.Substring(6, 2);
@@ -1297,11 +1297,11 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 {
                     if (singlerace < numcount)
                     {
-                        Recors2[JSelectMenu.PistaSelect - 1] = Recors1[JSelectMenu.PistaSelect - 1];
-                        Recors1[JSelectMenu.PistaSelect - 1] = LapTimeText.text;
+                        Recors2[(int)(JSelectMenu.PistaSelect - 1)] = Recors1[(int)(JSelectMenu.PistaSelect - 1)];
+                        Recors1[(int)(JSelectMenu.PistaSelect - 1)] = LapTimeText.text;
                         if (singlerace < numcount2)
                         {
-                            OkNoPinakas[JSelectMenu.PistaSelect - 1] = "ok";
+                            OkNoPinakas[(int)(JSelectMenu.PistaSelect - 1)] = "ok";
                             WinAudio.Play();
                             if (singlerace < numcount2 - 400)
                             {
@@ -1328,10 +1328,10 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     }
                     else if (singlerace < numcount1)
                     {
-                        Recors2[JSelectMenu.PistaSelect - 1] = LapTimeText.text;
+                        Recors2[(int)(JSelectMenu.PistaSelect - 1)] = LapTimeText.text;
                         if (singlerace < numcount2)
                         {
-                            OkNoPinakas[JSelectMenu.PistaSelect - 1] = "ok";
+                            OkNoPinakas[(int)(JSelectMenu.PistaSelect - 1)] = "ok";
                             WinAudio.Play();
                             if (singlerace < numcount2 - 400)
                             {
@@ -1358,7 +1358,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     }
                     else if (singlerace < numcount2)
                     {
-                        OkNoPinakas[JSelectMenu.PistaSelect - 1] = "ok";
+                        OkNoPinakas[(int)(JSelectMenu.PistaSelect - 1)] = "ok";
                         WinAudio.Play();
                         if (singlerace < numcount2 - 400)
                         {

@@ -317,7 +317,7 @@ public class Start_Menu_Subaru2 : MonoBehaviour
 			if (RealLeftWheel.GetGroundHit(out wheelHit))
 			{
 				double num = 0;
-				float num2 = num = wheelHit.force;
+				float num2 = (float)(num = wheelHit.force);
 				if (!(num <= 6000))
 				{
 					JSelectMenu.PoioCarsHit = 2;
@@ -326,7 +326,7 @@ public class Start_Menu_Subaru2 : MonoBehaviour
 			if (FrontLeftWheel.GetGroundHit(out wheelHit))
 			{
 				double num3 = 0;
-				float num4 = num3 = wheelHit.force;
+				float num4 = (float)(num3 = wheelHit.force);
 				if (!(num3 <= 6000))
 				{
 					JSelectMenu.PoioCarsHit = 2;

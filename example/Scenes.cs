@@ -1,0 +1,9 @@
+// The host's part of loading a level: builds the objects of each scene of the game.
+using UnityEngine;
+
+public static class Scenes
+{
+	public static void Build(int level)
+	{
+	}
+}
