@@ -5,5 +5,8 @@ public static class Scenes
 {
 	public static void Build(int level)
 	{
+		if (level == 0) GarageScene.Build();
+		else if (level >= 10 && level <= 30) StageScene.Build(level);
+		else MenuScenes.Build(level);
 	}
 }

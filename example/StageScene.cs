@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public static class StageScene
+{
+	public static void Build(int level)
+	{
+	}
+}
