@@ -21,7 +21,9 @@ public abstract class GameTest : IDisposable
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!f.IsLiteral && !f.IsInitOnly)
 					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			t.TypeInitializer?.Invoke(null, null);
+			// Invoking a type initializer through reflection is a no-op once it has run, so call its body.
+			if (t.TypeInitializer != null)
+				unsafe { ((delegate*<void>)t.TypeInitializer.MethodHandle.GetFunctionPointer())(); }
 		}
 		Engine.Reset();
 		Engine.BuildLevel = Scenes.Build;
