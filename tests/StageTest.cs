@@ -1,0 +1,259 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The stage (levels 10..30) through StageScene and the frame loop; physics reports are set as the typed
+// commands set / trigger / collide set them.
+public class StageTest : GameTest
+{
+	static readonly string[] Wheels = { "FrontLeftWheel", "FrontRightWheel", "RealLeftWheel", "RealRightWheel" };
+
+	static PlayerCar_SUBARU Car { get { return Engine.Find("Player").GetComponent<PlayerCar_SUBARU>(); } }
+
+	static WheelCollider Wheel(string name) { return Engine.Find(name).GetComponent<WheelCollider>(); }
+
+	// The race as the menus leave it: both save files made and read, the stage chosen, its level built;
+	// then the frames of the countdown up to GO.
+	static void Stage(int stage = 1, int frames = 305)
+	{
+		FILES.CreateFile();
+		FILES_DATA.CreateFile();
+		FILES_DATA.ReadFile();
+		JSelectMenu.PistaSelect = stage;
+		Engine.LoadLevel(9 + stage);
+		Engine.Frames(frames);
+	}
+
+	static void Rpm(float rpm)
+	{
+		foreach (string w in Wheels) Wheel(w).rpm = rpm;
+	}
+
+	// trigger OBJECT enter Collider_Front_WRX
+	static void Trigger(string obj, string other = "Collider_Front_WRX")
+	{
+		Engine.SendToObject(Engine.Find(obj), "OnTriggerEnter", Engine.Find(other).GetComponent<Collider>());
+	}
+
+	static void Touch(TouchPhase phase, float x, float y)
+	{
+		Engine.SetTouches(new Touch { phase = phase, position = new Vector2(x, y) });
+	}
+
+	static string Lap() { return GUI.Drawn.Find(r => r.Caption.StartsWith("Time ")).Caption; }
+
+	[Fact]
+	public void R1_CountdownBrakesThenStartsTheLapClock()
+	{
+		Stage(frames: 1);
+		Assert.NotNull(Drawn("Go3Texture"));
+		foreach (string w in Wheels) Assert.Equal(2550, Wheel(w).brakeTorque);
+		Engine.Frames(100);
+		Assert.NotNull(Drawn("Go2Texture"));
+		Engine.Frames(100);
+		Assert.NotNull(Drawn("Go1Texture"));
+		Assert.Equal(0, PlayerCar_SUBARU.Point1);
+		Engine.Frames(100);
+		Assert.NotNull(Drawn("GoGoTexture"));
+		Assert.Equal(1, PlayerCar_SUBARU.Point1);
+		Assert.Equal(1, PlayerCar_SUBARU.WhatPoint);
+		Engine.Frames(60);
+		Assert.StartsWith("Time 00:01.", Lap());
+		Assert.Equal(0, Wheel("FrontLeftWheel").brakeTorque);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void R2_DrivingByKeysAndTouchButtons()
+	{
+		Stage(frames: 0);
+		PlayerCar_SUBARU.FilesDataDim[18] = 2;
+		PlayerCar_SUBARU.FilesDataDim[21] = 3;
+		Engine.Frames(305);
+		Engine.SetKey("up", true);
+		Engine.Frames(25);
+		Assert.Equal((350 + 50 * 2 - 1) / 4.0 * 4.2, Wheel("RealLeftWheel").motorTorque, 0.01);
+		Rpm(500);
+		Engine.Frames(2);
+		Assert.Equal(500 * 4.2f / 3100 * 0.5f + 0.4f, Engine.Find("Player").GetComponent<AudioSource>().pitch, 3);
+		Engine.SetKey("up", false);
+		Engine.SetKey("down", true);
+		Engine.Frames(10);
+		Assert.Equal(550 + 50 * 3, Wheel("FrontLeftWheel").brakeTorque);
+		Assert.Equal(570 + 50 * 3, Wheel("RealRightWheel").brakeTorque);
+		Rpm(0);
+		Engine.Frames(2);
+		Assert.Equal(0, Wheel("FrontLeftWheel").brakeTorque);
+		Assert.True(Wheel("RealLeftWheel").motorTorque < 0);
+		Engine.SetKey("down", false);
+		Touch(TouchPhase.Stationary, 50, 50);
+		Engine.Frames(10);
+		Assert.True(Wheel("FrontLeftWheel").steerAngle < 0 && PlayerCar_SUBARU.TimoniStribi < 0);
+		float heading = Engine.Find("Player").transform.eulerAngles.y;
+		Assert.True(heading > 270 && heading < 360);
+		Touch(TouchPhase.Stationary, 750, 60);
+		Engine.Frames(25);
+		Assert.Equal(1, Car.UP);
+		Assert.True(Wheel("RealLeftWheel").motorTorque > 400);
+		Assert.Empty(Engine.Errors);
+	}
+
+	// trigger CheckPoint2/3/4 enter Collider_Front_WRX, the lap clock showing the given time at the
+	// finish (static PlayerCar_SUBARU startTime).
+	static void Finish(float seconds)
+	{
+		Trigger("CheckPoint2");
+		Trigger("CheckPoint3");
+		PlayerCar_SUBARU.startTime = Time.time + 0.02f - seconds - 0.005f;
+		Engine.Frame();
+		Trigger("CheckPoint4");
+		Engine.Frames(2);
+	}
+
+	[Fact]
+	public void R3_CheckpointsAndFinishPayTheWinner()
+	{
+		Stage();
+		Finish(30);
+		Assert.Equal(2, Car.PauseMenu);
+		Assert.NotNull(Drawn(" Cr 4500"));
+		Assert.NotNull(Drawn("YouWin1stTexture"));
+		Assert.NotNull(Drawn("RestartTexture"));
+		Assert.NotNull(Drawn("LeaveTexture"));
+		Assert.Equal(49500, PlayerCar_SUBARU.FilesDataDim[1]);
+		Assert.Equal("49500", File.ReadAllLines(Path.Combine(DataPath, "data001.txt"))[1]);
+		Assert.Equal("00:30.00 99:99:99 00:41:01 ok", File.ReadAllLines(Path.Combine(DataPath, "recors02.txt"))[0]);
+		Click("NextTexture");
+		Assert.Equal(2, JSelectMenu.PistaSelect);
+		Assert.Equal(1, Engine.Level);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void R4_NitroButtonSpendsABoost()
+	{
+		Stage();
+		PlayerCar_SUBARU.NitroPosaExo = 3;
+		Engine.Frame();
+		GUITexture button = Engine.Find("ArrowNitro").GetComponent<GUITexture>();
+		Assert.Equal("NitroExo3", button.texture.name);
+		Assert.True(button.enabled);
+		Touch(TouchPhase.Began, 480, 117);
+		Engine.Frames(2);
+		Touch(TouchPhase.Stationary, 480, 117);
+		Engine.Frame();
+		Assert.Equal(2, PlayerCar_SUBARU.NitroPosaExo);
+		Assert.Equal(1, PlayerCar_SUBARU.NitroOn);
+		Assert.Contains(new Vector3(0, 180, 0), Car.rigidbody.relativeForces);
+		Assert.False(button.enabled);
+		Engine.Frames(60);
+		Assert.Equal(0, PlayerCar_SUBARU.NitroOn);
+		Assert.True(button.enabled);
+		Assert.Equal("NitroExo2", button.texture.name);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void R5_HardHitOrDestroyTriggerBreaksSuspension()
+	{
+		Stage();
+		Wheel("FrontLeftWheel").groundHit = new WheelHit { force = 30000 };
+		Engine.Frame();
+		Assert.Equal(1, PlayerCar_SUBARU.SuspensionBreak);
+		Assert.NotNull(Drawn(" Suspension Broken \n \n IMPORTANT: \n "));
+		Assert.NotNull(Drawn("Upgrade  Suspension"));
+		Stage();
+		Assert.Equal(0, PlayerCar_SUBARU.SuspensionBreak);
+		Trigger("DestroyAllWhells");
+		Engine.Frame();
+		Assert.Equal(1, PlayerCar_SUBARU.SuspensionBreak);
+		Assert.NotNull(Drawn("Upgrade  Suspension"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void R6_PauseStopsTimeAndOffersPlayRestartLeave()
+	{
+		Stage();
+		Click("PauseTexture");
+		Assert.Equal(0, Time.timeScale);
+		Assert.NotNull(Drawn("PauseLabelTexture"));
+		Engine.Frame();
+		string lap = Lap();
+		Engine.Frames(20);
+		Assert.Equal(lap, Lap());
+		Click("PlayTexture");
+		Assert.Equal(1, Time.timeScale);
+		Engine.Frames(20);
+		Assert.NotEqual(lap, Lap());
+		Click("PauseTexture");
+		Click("RestartTexture");
+		Assert.Equal(1, Engine.Level);
+		Assert.Equal(1, Time.timeScale);
+		Stage();
+		Click("PauseTexture");
+		Click("LeaveTexture");
+		Assert.Equal(0, Engine.Level);
+		Assert.Empty(Engine.Errors);
+	}
+
+	static float Behind(string camera)
+	{
+		Vector3 d = Engine.Find(camera).transform.position - Engine.Find("Player").transform.position;
+		return (float)System.Math.Sqrt(d.x * d.x + d.z * d.z);
+	}
+
+	// How far the camera's view is off the car (0 when looking straight at it).
+	static float Aim(string camera)
+	{
+		Transform eye = Engine.Find(camera).transform;
+		Vector3 to = Engine.Find("Player").transform.position - eye.position;
+		return (eye.rotation * Vector3.forward - to * (1 / to.magnitude)).magnitude;
+	}
+
+	[Fact]
+	public void R7_CameraButtonCyclesViewsAndCamerasFollow()
+	{
+		Stage();
+		Assert.Equal(2, JSelectMenu.WhatCameraSelect);
+		Assert.True(Engine.Find("Camera1").activeInHierarchy);
+		Assert.Equal(9, Behind("Camera1"), 2);
+		Assert.Equal(-8, Engine.Find("ForCamerasPoint").transform.position.x, 3);
+		string[] active = { "Camera1", "Camera1", "Camera2", "Camera3", "Camera4", "Camera5", "Camera1" };
+		for (int i = 0; i < active.Length; i++)
+		{
+			Click("CameraTexture");
+			Assert.Equal(i == 6 ? 2 : i + 3, JSelectMenu.WhatCameraSelect);
+			foreach (string c in new[] { "Camera1", "Camera2", "Camera3", "Camera4", "Camera5" })
+				Assert.Equal(c == active[i], Engine.Find(c).activeInHierarchy);
+			if (i == 1) Assert.True(Car.CameraDistanceSave == 6.75f && JSelectMenu.CameraHeight == 1.8f);
+			if (i == 2)
+			{
+				Engine.Frames(10);
+				Assert.Equal(10, Behind("Camera2"), 2);
+			}
+			if (i == 3)
+			{
+				float before = Aim("Camera3");
+				Engine.Frames(10);
+				Assert.True(Aim("Camera3") < before / 2);
+			}
+		}
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void R14_StageOnItsOwnHasUpAndNitroButtons()
+	{
+		FILES.CreateFile();
+		FILES_DATA.CreateFile();
+		Engine.LoadLevel(10);
+		Engine.Frames(5);
+		Click("UP");
+		Assert.Contains(new Vector3(0, 5828, 0), Car.rigidbody.relativeForces);
+		Click("Nitro");
+		Engine.Frame();
+		Assert.Equal(1, PlayerCar_SUBARU.NitroOn);
+		Assert.Empty(Engine.Errors);
+	}
+}
