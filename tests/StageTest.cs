@@ -256,4 +256,128 @@ public class StageTest : GameTest
 		Assert.Equal(1, PlayerCar_SUBARU.NitroOn);
 		Assert.Empty(Engine.Errors);
 	}
+
+	[Fact]
+	public void CheckpointsCountOnlyInOrder()
+	{
+		Stage();
+		Trigger("CheckPoint3");
+		Trigger("CheckPoint4");
+		Assert.Equal(1, PlayerCar_SUBARU.WhatPoint);
+		Assert.Equal(0, PlayerCar_SUBARU.Point3 + PlayerCar_SUBARU.Point4);
+		Trigger("CheckPoint2");
+		Trigger("CheckPoint4");
+		Assert.Equal(2, PlayerCar_SUBARU.WhatPoint);
+		Assert.NotNull(Engine.Find("CheckPoint4").GetComponent<Point4Js>());
+		Trigger("CheckPoint3");
+		Trigger("CheckPoint4");
+		Assert.Equal(4, PlayerCar_SUBARU.WhatPoint);
+		Assert.Equal(3, PlayerCar_SUBARU.Point2 + PlayerCar_SUBARU.Point3 + PlayerCar_SUBARU.Point4);
+		Engine.Frame();
+		Assert.Equal(2, Car.PauseMenu);
+	}
+
+	[Fact]
+	public void LapAgainstTheThreeTimesGivesPlaceAndPrize()
+	{
+		// Stage 1 (target 00:41:01): under it by 4 s 1st, by 2 s 2nd, by less 3rd; prize 1250 x (4 - place) x 1.2.
+		(float lap, string place, int prize)[] laps = { (30, "YouWin1stTexture", 4500), (39, "YouWin2ndTexture", 3000), (40.5f, "YouWin3rdTexture", 1500), (42, null, 0) };
+		float credits = 45000;
+		foreach (var l in laps)
+		{
+			Stage();
+			Finish(l.lap);
+			credits += l.prize;
+			Assert.Equal(credits, PlayerCar_SUBARU.FilesDataDim[1]);
+			Assert.NotNull(Drawn(l.place ?? "YouLoseTexture"));
+			Assert.NotNull(Drawn(l.place == null ? "Try Again !!!" : " Cr " + l.prize));
+			Assert.Equal(l.place != null, Drawn("NextTexture") != null);
+			Click("RestartTexture");
+		}
+		Assert.Equal("00:30.00 00:39.00 00:41:01 ok", File.ReadAllLines(Path.Combine(DataPath, "recors02.txt"))[0]);
+		// Stage 5 (target 00:32:05) pays double: 1250 x 3 x (5 / 5 + 1).
+		Stage(5);
+		Finish(28);
+		Assert.NotNull(Drawn(" Cr 7500"));
+		Assert.Equal(credits + 7500, PlayerCar_SUBARU.FilesDataDim[1]);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void GearFollowsWheelRpmUpAndDown()
+	{
+		Stage();
+		Rpm(1000);
+		Engine.Frames(2);
+		Assert.Equal(2, Car.CurrentGear);
+		Rpm(400);
+		Engine.Frames(2);
+		Assert.Equal(1, Car.CurrentGear);
+		Rpm(100);
+		Engine.Frames(2);
+		Assert.Equal(0, Car.CurrentGear);
+	}
+
+	[Fact]
+	public void SuspensionLimitFollowsItsUpgradeLevel()
+	{
+		// A wheel hit breaks it over 28000 and over 12200 + 250 x level (+ 4000 from level 10); the box
+		// tells only below level 10.
+		(int level, float hit, bool broken)[] cases = { (1, 28000, false), (1, 28100, true), (10, 28100, true), (50, 28500, false), (50, 28800, true) };
+		foreach (var c in cases)
+		{
+			Stage(frames: 0);
+			PlayerCar_SUBARU.FilesDataDim[19] = c.level;
+			Engine.Frames(305);
+			Wheel("RealRightWheel").groundHit = new WheelHit { force = c.hit };
+			Engine.Frame();
+			Assert.Equal(c.broken ? 1 : 0, PlayerCar_SUBARU.SuspensionBreak);
+			Assert.Equal(c.broken && c.level < 10, Drawn("Upgrade  Suspension") != null);
+		}
+	}
+
+	[Fact]
+	public void NitroIsSpentOncePerTouch()
+	{
+		Stage();
+		PlayerCar_SUBARU.NitroPosaExo = 2;
+		Touch(TouchPhase.Began, 480, 117);
+		Engine.Frames(5);
+		Assert.Equal(1, PlayerCar_SUBARU.NitroPosaExo);
+		Engine.SetTouches();
+		Engine.Frame();
+		Touch(TouchPhase.Began, 480, 117);
+		Engine.Frame();
+		Assert.Equal(1, PlayerCar_SUBARU.NitroPosaExo);
+		Engine.SetTouches();
+		Engine.Frames(60);
+		Assert.Equal(0, PlayerCar_SUBARU.NitroOn);
+		Touch(TouchPhase.Began, 480, 117);
+		Engine.Frame();
+		Assert.Equal(0, PlayerCar_SUBARU.NitroPosaExo);
+		Assert.False(Engine.Find("ArrowNitro").GetComponent<GUITexture>().enabled);
+	}
+
+	[Fact]
+	public void PauseAndWinBoxSetTheTimeScale()
+	{
+		Stage();
+		Click("PauseTexture");
+		float idle = Wheel("RealLeftWheel").motorTorque;
+		Engine.SetKey("up", true);
+		Engine.Frames(10);
+		Assert.Equal(idle, Wheel("RealLeftWheel").motorTorque);
+		Click("PlayTexture");
+		Engine.Frames(10);
+		Assert.True(Wheel("RealLeftWheel").motorTorque > idle);
+		Engine.SetKey("up", false);
+		Car.rigidbody.velocity = new Vector3(0, 0, 20);
+		Finish(30);
+		Assert.Equal(0.9f, Time.timeScale);
+		Car.rigidbody.velocity = Vector3.zero;
+		Engine.Frame();
+		Assert.Equal(0, Time.timeScale);
+		Click("LeaveTexture");
+		Assert.Equal(1, Time.timeScale);
+	}
 }
