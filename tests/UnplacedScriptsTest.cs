@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+using static OwnObject;
+
+// X1..X5 and the inert scripts of JOBS.md: scripts that no scene places, each on an object of its own.
+public class UnplacedScriptsTest : GameTest
+{
+	const TouchPhase Still = TouchPhase.Stationary;
+
+	// The car heads 180; JoystickUp's pad is centred at (600, 240), JoystickLR's at (200, 240), each
+	// 200 x 240 pixels; gears 4, 3, 2.
+	static PlayerCar_Script Car()
+	{
+		Make<JoystickUp>("JoystickUp").transform.localScale = new Vector3(0.25f, 0.5f, 1);
+		Make<JoystickLR>("JoystickLR").transform.localScale = new Vector3(0.25f, 0.5f, 1);
+		Engine.Find("JoystickUp").transform.position = new Vector3(0.75f, 0.5f, 0);
+		Engine.Find("JoystickLR").transform.position = new Vector3(0.25f, 0.5f, 0);
+		PlayerCar_Script car = Make<PlayerCar_Script>("Car", typeof(Rigidbody), typeof(AudioSource));
+		car.transform.eulerAngles = new Vector3(0, 180, 0);
+		car.FrontLeftWheel = Make<WheelCollider>("FrontLeftWheel");
+		car.FrontRightWheel = Make<WheelCollider>("FrontRightWheel");
+		car.RealLeftWheel = Make<WheelCollider>("RealLeftWheel");
+		car.RealRightWheel = Make<WheelCollider>("RealRightWheel");
+		car.GearRatio = new float[] { 4, 3, 2 };
+		return car;
+	}
+
+	static void Rpm(PlayerCar_Script car, float rpm)
+	{
+		car.FrontLeftWheel.rpm = car.FrontRightWheel.rpm = rpm;
+	}
+
+	static float[] Brakes(PlayerCar_Script car)
+	{
+		return new[] { car.FrontLeftWheel.brakeTorque, car.FrontRightWheel.brakeTorque, car.RealLeftWheel.brakeTorque, car.RealRightWheel.brakeTorque };
+	}
+
+	[Fact]
+	public void X1_PlayerCarScript_JoystickAndKeysDriveSteerAndShift()
+	{
+		PlayerCar_Script car = Car();
+		Engine.SetTouches(Touch(Still, 600, 300), Touch(Still, 250, 240));
+		Engine.Frame();
+		Assert.Equal(75, car.FrontLeftWheel.motorTorque);
+		Assert.Equal(75, car.FrontRightWheel.motorTorque);
+		Assert.Equal(0, car.RealLeftWheel.motorTorque);
+		Assert.Equal(3.75f, car.FrontRightWheel.steerAngle);
+		Engine.SetTouches();
+		Engine.SetKey("up", true);
+		Rpm(car, 800);
+		Engine.Frame();
+		Assert.Equal(1, car.CurrentGear);
+		Assert.Equal(200, car.FrontLeftWheel.motorTorque);
+		Assert.Equal((3200f / 3000 + 1) / 1.4f, car.GetComponent<AudioSource>().pitch, 4);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void PlayerCarScript_KeyboardWinsOverTouch()
+	{
+		PlayerCar_Script car = Car();
+		Engine.SetTouches(Touch(Still, 600, 180), Touch(Still, 150, 240));
+		Engine.SetKey("up", true);
+		Engine.SetKey("right", true);
+		Engine.Frame();
+		Assert.Equal(1, car.GetGkazi);
+		Assert.Equal(150, car.FrontLeftWheel.motorTorque);
+		Assert.Equal(15, car.FrontLeftWheel.steerAngle);
+	}
+
+	[Fact]
+	public void PlayerCarScript_BrakesOnlyWhileWheelsTurnForward()
+	{
+		PlayerCar_Script car = Car();
+		Rpm(car, 300);
+		Engine.SetKey("down", true);
+		Engine.Frame();
+		Assert.Equal(new float[] { 200, 200, 100, 100 }, Brakes(car));
+		Assert.Equal(-150, car.FrontLeftWheel.motorTorque);
+		Rpm(car, -50);
+		Engine.Frame();
+		Assert.Equal(new float[] { 0, 0, 0, 0 }, Brakes(car));
+		Assert.Equal(-150, car.FrontLeftWheel.motorTorque);
+		Engine.SetKey("down", false);
+		Engine.SetTouches(Touch(Still, 600, 180));
+		Rpm(car, 300);
+		Engine.Frame();
+		Assert.Equal(new float[] { 200, 200, 100, 100 }, Brakes(car));
+		Assert.Equal(-75, car.FrontLeftWheel.motorTorque);
+		Rpm(car, 0);
+		Engine.Frame();
+		Assert.Equal(new float[] { 0, 0, 0, 0 }, Brakes(car));
+	}
+
+	[Fact]
+	public void PlayerCarScript_HeadingClampedAndPulledTo180()
+	{
+		PlayerCar_Script car = Car();
+		Engine.SetKey("right", true);
+		car.transform.eulerAngles = new Vector3(0, 250, 0);
+		Engine.Frame();
+		Assert.Equal(206.25f, car.transform.eulerAngles.y, 2);
+		Assert.Equal(0, car.FrontLeftWheel.steerAngle);
+		car.transform.eulerAngles = new Vector3(0, 200, 0);
+		Engine.Frame();
+		Assert.Equal(197.5f, car.transform.eulerAngles.y, 2);
+		Assert.Equal(15, car.FrontLeftWheel.steerAngle);
+		car.transform.eulerAngles = new Vector3(0, 120, 0);
+		Engine.Frame();
+		Assert.Equal(153.75f, car.transform.eulerAngles.y, 2);
+	}
+
+	[Fact]
+	public void Joysticks_OffsetFromCentreScaledAndZeroWithoutTouch()
+	{
+		Car();
+		Engine.SetTouches(Touch(Still, 650, 420), Touch(Still, 150, 300));
+		Engine.Frame();
+		Assert.Equal(0, JoystickUp.JyUP);
+		Assert.Equal(-0.5f, JoystickLR.JxInput);
+		Engine.SetTouches(Touch(TouchPhase.Moved, 699, 180), Touch(Still, 299, 240));
+		Engine.Frame();
+		Assert.Equal(-0.5f, JoystickUp.JyUP);
+		Assert.Equal(0.99f, JoystickLR.JxInput, 4);
+		Engine.SetTouches(Touch(TouchPhase.Ended, 600, 300));
+		Engine.Frame();
+		Assert.Equal(0, JoystickUp.JyUP);
+		Engine.SetTouches();
+		Engine.Frame();
+		Assert.Equal(0, JoystickLR.JxInput);
+	}
+}
