@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -12,17 +14,28 @@ public abstract class GameTest : IDisposable
 {
 	protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "rally-test-" + Guid.NewGuid().ToString("N"));
 
+	// The game's static fields as their initializers left them (a type initializer runs only once, so
+	// they are kept here before any test runs, and each test gets them back, arrays and objects anew).
+	static readonly List<(FieldInfo field, object value)> initial = new List<(FieldInfo field, object value)>();
+
+	static GameTest()
+	{
+		foreach (Type t in typeof(PlayerCar_SUBARU).Assembly.GetTypes())
+		{
+			if (t.ContainsGenericParameters) continue;
+			RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!f.IsLiteral && !f.IsInitOnly)
+					initial.Add((f, f.GetValue(null)));
+		}
+	}
+
 	protected GameTest()
 	{
 		Directory.CreateDirectory(DataPath);
 		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", DataPath);
-		foreach (Type t in typeof(PlayerCar_SUBARU).Assembly.GetTypes())
-		{
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly)
-					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			t.TypeInitializer?.Invoke(null, null);
-		}
+		foreach ((FieldInfo f, object v) in initial)
+			f.SetValue(null, v is System.Array a ? a.Clone() : v is null || v is string || f.FieldType.IsValueType ? v : Activator.CreateInstance(v.GetType()));
 		Engine.Reset();
 		Engine.BuildLevel = Scenes.Build;
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static OwnObject;
@@ -130,5 +131,60 @@ public class UnplacedScriptsTest : GameTest
 		Engine.SetTouches();
 		Engine.Frame();
 		Assert.Equal(0, JoystickLR.JxInput);
+	}
+
+	// The test car: wheel colliders on the wheel objects RodaFL..RodaRR, loose wheels RodaXXXalasmeni.
+	static PlayerCar_SUBARU_test TestCar()
+	{
+		PlayerCar_SUBARU_test car = null;
+		Level(() =>
+		{
+			car = Make<PlayerCar_SUBARU_test>("Player", typeof(Rigidbody));
+			car.GuiSkin1 = new GUISkin("GuiSkin1");
+			car.GuiSkin2 = new GUISkin("GuiSkin2");
+			car.DGo321Sound = new AudioClip("DGo321Sound");
+			car.DGoGoSound = new AudioClip("DGoGoSound");
+			car.GearRatio = new float[] { 4, 3, 2 };
+			string[] at = { "FL", "FR", "RL", "RR" };
+			for (int i = 0; i < 4; i++)
+			{
+				GameObject wheel = Make("Roda" + at[i], typeof(WheelCollider));
+				wheel.transform.position = new Vector3(i, 0, 2);
+				typeof(PlayerCar_SUBARU_test).GetField("Roda" + at[i]).SetValue(car, wheel);
+				typeof(PlayerCar_SUBARU_test).GetField("Roda" + at[i] + "Xalasmeni").SetValue(car, Make("Roda" + at[i] + "Xalasmeni"));
+			}
+			car.FrontLeftWheel = car.RodaFL.GetComponent<WheelCollider>();
+			car.FrontRightWheel = car.RodaFR.GetComponent<WheelCollider>();
+			car.RealLeftWheel = car.RodaRL.GetComponent<WheelCollider>();
+			car.RealRightWheel = car.RodaRR.GetComponent<WheelCollider>();
+		});
+		return car;
+	}
+
+	static string Played(GameObject o)
+	{
+		return string.Join(",", o.GetComponentsInChildren(typeof(AudioSource)).SelectMany(a => ((AudioSource)a).Played).Where(n => n != ""));
+	}
+
+	[Fact]
+	public void X2_TestCar_CountdownDrivingAndWheelsComingOff()
+	{
+		PlayerCar_SUBARU_test car = TestCar();
+		Engine.SetKey("up", true);
+		Engine.Frame();
+		Assert.Equal("DGo321Sound", Played(car.gameObject));
+		Assert.Equal(2550, car.RealRightWheel.brakeTorque);
+		Engine.Frames(310);
+		Assert.Equal("DGo321Sound,DGo321Sound,DGo321Sound,DGoGoSound", Played(car.gameObject));
+		Assert.Equal(0, car.RealRightWheel.brakeTorque);
+		Assert.Equal(2900 / 4 * car.GKAZI, car.FrontLeftWheel.motorTorque);
+		Assert.True(car.GKAZI > 1);
+		car.FrontLeftWheel.groundHit = new WheelHit { force = 13000 };
+		Engine.Frame();
+		Assert.True(car.RodaFL == null && car.FrontLeftWheel == null);
+		Assert.Equal(new Vector3(0, 0, 2), car.RodaFLXalasmeni.transform.position);
+		Assert.Equal(1, PlayerCar_SUBARU_test.SuspensionBreak);
+		Assert.NotNull(Drawn(" Suspension Broken \n \n IMPORTANT: \n "));
+		Assert.Empty(Engine.Errors);
 	}
 }
