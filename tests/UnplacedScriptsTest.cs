@@ -187,4 +187,47 @@ public class UnplacedScriptsTest : GameTest
 		Assert.NotNull(Drawn(" Suspension Broken \n \n IMPORTANT: \n "));
 		Assert.Empty(Engine.Errors);
 	}
+	[Fact]
+	public void X3_Drive_ButtonsAndArrowKeysMoveTheArcadeCar()
+	{
+		drive car = Make<drive>("Car", typeof(Rigidbody), typeof(AudioSource));
+		Engine.SetKey("up", true);
+		Engine.Frames(10);
+		Assert.Equal(10 * (1f / 22 - 0.03f), car.throttle, 4);
+		Assert.Equal(1 + car.throttle / 4, car.GetComponent<AudioSource>().pitch, 4);
+		Assert.Equal(0.17f, car.transform.position.z, 3);
+		Engine.SetKey("left", true);
+		Engine.Frames(5);
+		Assert.InRange(car.transform.eulerAngles.y, 359, 360);
+		Engine.SetKey("up", false);
+		Engine.SetKey("left", false);
+		Click("Down");
+		Engine.Frame();
+		float z = car.transform.position.z;
+		Engine.Frame();
+		Assert.True(car.transform.position.z < z);
+		Assert.True(car.GetComponent<AudioSource>().pitch < 1);
+		Click("right");
+		Engine.Frame();
+		Assert.Equal(0.3f, car.steer);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void Drive_ButtonImpulsesBleedOff()
+	{
+		drive car = Make<drive>("Car", typeof(Rigidbody), typeof(AudioSource));
+		Engine.Frame();
+		Click("up");
+		Assert.Equal(0.1f, car.Bthrottle);
+		Click("left");
+		Assert.Equal(-0.3f, car.Bsteer);
+		Engine.Frames(50);
+		Assert.Equal(0.049f, car.Bthrottle, 4);
+		Assert.Equal(-0.15f, car.Bsteer, 4);
+		Assert.Equal(-0.153f, car.steer, 4);
+		Engine.Frames(50);
+		Assert.InRange(car.Bthrottle, -0.001f, 0.001f);
+		Assert.InRange(car.Bsteer, -0.003f, 0.003f);
+	}
 }
