@@ -230,4 +230,136 @@ public class UnplacedScriptsTest : GameTest
 		Assert.InRange(car.Bthrottle, -0.001f, 0.001f);
 		Assert.InRange(car.Bsteer, -0.003f, 0.003f);
 	}
+	[Fact]
+	public void X4_NitroPressButton_SpendsOneBoostPerPressAndHides()
+	{
+		ArrowNitroPrinApoTriaNITROPRESS nitro = Make<ArrowNitroPrinApoTriaNITROPRESS>("ArrowNitro");
+		GUITexture button = nitro.GetComponent<GUITexture>();
+		button.pixelInset = new Rect(0, 0, 96, 96);
+		PlayerCar_SUBARU.NitroPosaExo = 2;
+		Engine.SetTouches(Touch(Still, 50, 160));
+		Engine.Frames(5);
+		Assert.Equal(1, PlayerCar_SUBARU.NitroPosaExo);
+		Assert.Equal(1, ArrowNitroPrinApoTriaNITROPRESS.PressNITRO);
+		Assert.True(button.enabled);
+		Engine.SetTouches(Touch(TouchPhase.Ended, 50, 160));
+		Engine.Frame();
+		Assert.Equal(0, ArrowNitroPrinApoTriaNITROPRESS.PressNITRO);
+		PlayerCar_SUBARU.NitroOn = 1;
+		Engine.SetTouches(Touch(Still, 50, 160));
+		Engine.Frame();
+		Assert.Equal(1, PlayerCar_SUBARU.NitroPosaExo);
+		Assert.False(button.enabled);
+		PlayerCar_SUBARU.NitroOn = 0;
+		Engine.Frame();
+		Assert.Equal(0, PlayerCar_SUBARU.NitroPosaExo);
+		Assert.False(button.enabled);
+	}
+	[Fact]
+	public void X5_CarsMove_SlidesBackAlongZInFixedSteps()
+	{
+		CarsMove car = Make<CarsMove>("Car");
+		Engine.Frames(10);
+		Assert.Equal(-1, car.transform.position.z, 4);
+		Assert.Equal(-0.9f, car.A, 4);
+		Time.timeScale = 0;
+		Engine.Frames(10);
+		Assert.Equal(-1, car.transform.position.z, 4);
+	}
+
+	[Fact]
+	public void X5_Cam_TurnsOneDegreeAboutEachAxisPerFrame()
+	{
+		Cam cam = Make<Cam>("Camera");
+		Quaternion turn = Quaternion.Euler(1, 1, 1), expected = turn * turn * turn;
+		Engine.Frames(3);
+		Quaternion q = cam.transform.localRotation;
+		Assert.Equal(new[] { expected.x, expected.y, expected.z, expected.w }, new[] { q.x, q.y, q.z, q.w }, (a, b) => Math.Abs(a - b) < 1e-6);
+	}
+
+	[Fact]
+	public void X5_IFpressCube_DragMovesIt()
+	{
+		IFpressCube cube = Make<IFpressCube>("Cube");
+		Engine.SetTouches(Touch(TouchPhase.Moved, 400, 240, 50, -25));
+		Engine.Frames(2);
+		Assert.Equal(new Vector3(2, -1, 0), cube.transform.position);
+		Engine.SetTouches(Touch(Still, 400, 240, 50, -25));
+		Engine.Frame();
+		Assert.Equal(new Vector3(2, -1, 0), cube.transform.position);
+	}
+
+	[Fact]
+	public void X5_ParticleGenerator_TapWhoseRayHitsSpawnsTheParticle()
+	{
+		Make<Camera>("Main Camera").gameObject.tag = "MainCamera";
+		Make<Collider>("Wall").transform.position = new Vector3(0, 0, 10);
+		ParticleGenerator gen = Make<ParticleGenerator>("Generator");
+		gen.transform.position = new Vector3(3, 0, 5);
+		gen.particle = GameObject.Prefab("Spark");
+		Engine.SetTouches(Touch(TouchPhase.Began, 0, 0));
+		Engine.Frame();
+		Assert.Null(Engine.Find("Spark(Clone)"));
+		Engine.SetTouches(Touch(TouchPhase.Began, 400, 240));
+		Engine.Frame();
+		Assert.Equal(new Vector3(3, 0, 5), Engine.Find("Spark(Clone)").transform.position);
+		Engine.SetTouches(Touch(Still, 400, 240));
+		Engine.Frame();
+		Assert.Single(Engine.Objects, o => o.name == "Spark(Clone)");
+	}
+
+	[Fact]
+	public void X5_Test_RepeatButtonRaisesTheSliderMaximum()
+	{
+		test gui = Make<test>("Gui");
+		Engine.Frame();
+		Assert.NotNull(Drawn("Slider Value: 1"));
+		GUIRecord button = Drawn("Increase max\nSlider Value");
+		Engine.Hold(button.rect.x + 1, button.rect.y + 1);
+		Engine.Frames(50);
+		Assert.Equal(13, gui.maxSliderValue, 3);
+		GUIRecord slider = GUI.Drawn.Find(r => r.kind == "slider");
+		Engine.Hold(slider.rect.x + slider.rect.width / 4, slider.rect.y + 1);
+		Engine.Frames(2);
+		Engine.Release();
+		Assert.Equal(3.25f, gui.sliderValue, 3);
+		Assert.NotNull(Drawn("Slider Value: 3"));
+	}
+
+	static string Crash(Type script)
+	{
+		GameObject o = Make("Car", script);
+		StringWriter output = new StringWriter();
+		TextWriter stdout = Console.Out;
+		Console.SetOut(output);
+		Engine.SendToObject(o, "OnCollisionEnter", new Collision(null, new Vector3(0, 30, 40)));
+		Console.SetOut(stdout);
+		return output.ToString().Trim();
+	}
+
+	[Fact]
+	public void X5_CrashController_WorksOutTheStrengthButPrintsNothing()
+	{
+		Engine.Frame();
+		Assert.Equal("", Crash(typeof(CrashController)));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void X5_CrashController1_PrintsTheCrashStrength()
+	{
+		Engine.Frame();
+		Assert.Equal("4", Crash(typeof(CrashController1)));
+	}
+
+	[Fact]
+	public void InertScripts_AttachAndRunFramesWithoutError()
+	{
+		Type[] inert = { typeof(e), typeof(Car_test), typeof(iAdShow), typeof(iAdHide), typeof(iAdShowDestrory), typeof(JGreeceSS1), typeof(ForCamerasMoveTarget), typeof(CAMERASmoothFollow) };
+		foreach (Type t in inert) Make(t.Name, t);
+		Engine.Frames(5);
+		foreach (Type t in inert) Assert.NotNull(Engine.Find(t.Name).GetComponent(t));
+		Assert.Empty(Engine.Errors);
+		Assert.Empty(GUI.Drawn);
+	}
 }
