@@ -14,10 +14,8 @@ public class UnplacedScriptsTest : GameTest
 	// 200 x 240 pixels; gears 4, 3, 2.
 	static PlayerCar_Script Car()
 	{
-		Make<JoystickUp>("JoystickUp").transform.localScale = new Vector3(0.25f, 0.5f, 1);
-		Make<JoystickLR>("JoystickLR").transform.localScale = new Vector3(0.25f, 0.5f, 1);
-		Engine.Find("JoystickUp").transform.position = new Vector3(0.75f, 0.5f, 0);
-		Engine.Find("JoystickLR").transform.position = new Vector3(0.25f, 0.5f, 0);
+		Pad(Make<JoystickUp>("JoystickUp"), 0.75f);
+		Pad(Make<JoystickLR>("JoystickLR"), 0.25f);
 		PlayerCar_Script car = Make<PlayerCar_Script>("Car", typeof(Rigidbody), typeof(AudioSource));
 		car.transform.eulerAngles = new Vector3(0, 180, 0);
 		car.FrontLeftWheel = Make<WheelCollider>("FrontLeftWheel");
@@ -26,6 +24,12 @@ public class UnplacedScriptsTest : GameTest
 		car.RealRightWheel = Make<WheelCollider>("RealRightWheel");
 		car.GearRatio = new float[] { 4, 3, 2 };
 		return car;
+	}
+
+	static void Pad(Component pad, float x)
+	{
+		pad.transform.position = new Vector3(x, 0.5f, 0);
+		pad.transform.localScale = new Vector3(0.25f, 0.5f, 1);
 	}
 
 	static void Rpm(PlayerCar_Script car, float rpm)
@@ -329,6 +333,7 @@ public class UnplacedScriptsTest : GameTest
 	static string Crash(Type script)
 	{
 		GameObject o = Make("Car", script);
+		Engine.Frame();
 		StringWriter output = new StringWriter();
 		TextWriter stdout = Console.Out;
 		Console.SetOut(output);
@@ -340,7 +345,6 @@ public class UnplacedScriptsTest : GameTest
 	[Fact]
 	public void X5_CrashController_WorksOutTheStrengthButPrintsNothing()
 	{
-		Engine.Frame();
 		Assert.Equal("", Crash(typeof(CrashController)));
 		Assert.Empty(Engine.Errors);
 	}
@@ -348,7 +352,6 @@ public class UnplacedScriptsTest : GameTest
 	[Fact]
 	public void X5_CrashController1_PrintsTheCrashStrength()
 	{
-		Engine.Frame();
 		Assert.Equal("4", Crash(typeof(CrashController1)));
 	}
 
