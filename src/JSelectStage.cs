@@ -85,7 +85,7 @@ public class JSelectStage : MonoBehaviour
 				
 				
 			if(2 <= JSelectMenu.PosesPistesExo)	
-			if(PlayerCar_SUBARU.OkNoPinakas[0] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[0] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/98 + GuiMoveLR , Screen.height/2f, Screen.width/2.5F , Screen.height/2.5F) , Stage02Texture)&& JSelectCountry.GuiHowFastMoveLR == 0)
 			{
@@ -106,7 +106,7 @@ public class JSelectStage : MonoBehaviour
 				
 				
 			if(3 <= JSelectMenu.PosesPistesExo)	
-			if(PlayerCar_SUBARU.OkNoPinakas[1] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[1] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 				if(GUI.Button(new Rect(Screen.width/2.3F + GuiMoveLR , Screen.height/7.5F, Screen.width/2.5F , Screen.height/2.5F) , Stage03Texture)&& JSelectCountry.GuiHowFastMoveLR == 0)
 					{
@@ -125,7 +125,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(4 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[2] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[2] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.3F+ GuiMoveLR , Screen.height/2f, Screen.width/2.5F , Screen.height/2.5F) , Stage04Texture)&& JSelectCountry.GuiHowFastMoveLR == 0)
 			{
@@ -147,7 +147,7 @@ public class JSelectStage : MonoBehaviour
 			GUI.skin.font = myFont1 ;
 			
 			if(5 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[3] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[3] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.165F+ GuiMoveLR , Screen.height/7.5F, Screen.width/2.5F , Screen.height/2.5F) , Stage05Texture)&& JSelectCountry.GuiHowFastMoveLR == 0)
 			{
@@ -166,7 +166,7 @@ public class JSelectStage : MonoBehaviour
 	
 			
 			if(6 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[4] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[4] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.165F+ GuiMoveLR , Screen.height/2f, Screen.width/2.5F , Screen.height/2.5F) , Stage06Texture)&& JSelectCountry.GuiHowFastMoveLR == 0)
 			{
@@ -201,7 +201,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(2 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[0] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[0] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 2"))
 			{
@@ -218,7 +218,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(3 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[1] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[1] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 3"))
 			{
@@ -235,7 +235,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(4 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[2] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[2] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/9 , Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 4"))
 			{
@@ -251,7 +251,7 @@ public class JSelectStage : MonoBehaviour
 			}
 			
 			if(5 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[3] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[3] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 5"))
 			{
@@ -267,7 +267,7 @@ public class JSelectStage : MonoBehaviour
 			}
 			
 			if(6 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[4] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[4] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 6"))
 			{
@@ -294,7 +294,7 @@ public class JSelectStage : MonoBehaviour
 		if(JSelectMenu.LiteOrFull == 0)
 		{
 			if(7 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[5] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[5] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect( Screen.width/9 , Screen.height/4 , Screen.width/3.5F , Screen.height/5) , "STAGE 7"))
 			{
@@ -311,7 +311,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(8 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[6] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[6] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 8"))
 			{
@@ -328,7 +328,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(9 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[7] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[7] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 9"))
 			{
@@ -345,7 +345,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(10 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[8] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[8] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/9  , Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 10"))
 			{
@@ -366,7 +366,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(7 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[5] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[5] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect( Screen.width/9 , Screen.height/4 , Screen.width/3.5F , Screen.height/5) , "STAGE 7"))
 			{
@@ -383,7 +383,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(8 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[6] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[6] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 8"))
 			{
@@ -400,7 +400,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(9 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[7] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[7] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 9"))
 			{
@@ -417,7 +417,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(10 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[8] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[8] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/9  , Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 10"))
 			{
@@ -435,7 +435,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(11 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[9] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[9] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 11"))
 			{
@@ -454,7 +454,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(12 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[10] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[10] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 12"))
 			{
@@ -482,7 +482,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(13 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[11] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[11] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect( Screen.width/9 , Screen.height/4 , Screen.width/3.5F , Screen.height/5) , "STAGE 13"))
 			{
@@ -501,7 +501,7 @@ public class JSelectStage : MonoBehaviour
 			if(14 <= JSelectMenu.PosesPistesExo)
 				
 			{
-			if(PlayerCar_SUBARU.OkNoPinakas[12] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[12] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 14"))
 			{
@@ -520,7 +520,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(15 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[13] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[13] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 15"))
 			{
@@ -537,7 +537,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(16 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[14] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[14] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/9 , Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 16"))
 			{
@@ -554,7 +554,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(17 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[15] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[15] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 17"))
 			{
@@ -571,7 +571,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(18 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[16] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[16] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F , Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 18"))
 			{
@@ -597,7 +597,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(19 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[17] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[17] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect( Screen.width/9 , Screen.height/4 , Screen.width/3.5F , Screen.height/5) , "STAGE 19"))
 			{
@@ -614,7 +614,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(20 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[18] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[18] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 20"))
 			{
@@ -631,7 +631,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(21 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[19] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[19] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/4, Screen.width/3.5F , Screen.height/5) , "STAGE 21"))
 			{
@@ -648,7 +648,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(22 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[20] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[20] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/9  , Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 22"))
 			{
@@ -666,7 +666,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(23 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[21] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[21] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/2.45F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 23"))
 			{
@@ -685,7 +685,7 @@ public class JSelectStage : MonoBehaviour
 			
 			
 			if(24 <= JSelectMenu.PosesPistesExo)
-			if(PlayerCar_SUBARU.OkNoPinakas[22] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
+			if((string)PlayerCar_SUBARU.OkNoPinakas[22] == "ok" || JSelectMenu.AllLevelUnLockAndMoneyButton == 1)
 			{
 			if(GUI.Button(new Rect(Screen.width/1.42F, Screen.height/2, Screen.width/3.5F , Screen.height/5) , "STAGE 24"))
 			{
