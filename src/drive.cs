@@ -115,7 +115,7 @@ public class drive : MonoBehaviour {
 				steer -= 0.1f;
 		
 		if(steer < 0)
-			if (PCsteer > 0.5f)
+			if (PCsteer > -0.5f)
 				steer += 0.1f;
 				
 		// Yaw per frame grows with steer times throttle, so reversing throttle turns the car the

@@ -235,6 +235,21 @@ public class UnplacedScriptsTest : GameTest
 		Assert.InRange(car.Bsteer, -0.003f, 0.003f);
 	}
 	[Fact]
+	public void Drive_KeyboardSteerReturnsToCentreFromEitherSide()
+	{
+		drive car = Make<drive>("Car", typeof(Rigidbody), typeof(AudioSource));
+		foreach (string key in new[] { "left", "right" })
+		{
+			Engine.SetKey(key, true);
+			Engine.Frames(20);
+			Assert.Equal(key == "left" ? -1.5f : 1.5f, car.steer, 3);
+			Engine.SetKey(key, false);
+			Engine.Frames(20);
+			Assert.InRange(car.steer, -0.1f, 0.1f);
+		}
+	}
+
+	[Fact]
 	public void X4_NitroPressButton_SpendsOneBoostPerPressAndHides()
 	{
 		ArrowNitroPrinApoTriaNITROPRESS nitro = Make<ArrowNitroPrinApoTriaNITROPRESS>("ArrowNitro");
