@@ -140,6 +140,12 @@ namespace UnityEngine
 			return null;
 		}
 
+		// Host-facing: the object's own components of the type, in the order they were added.
+		public Component[] GetComponents(Type type)
+		{
+			return components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
+		}
+
 		public Component[] GetComponentsInChildren(Type type)
 		{
 			List<Component> found = new List<Component>();
