@@ -209,15 +209,19 @@ public static class Commands
 				if (p.CanRead && p.GetIndexParameters().Length == 0) yield return p;
 	}
 
+	// static CLASS [FIELD [VALUE]]: sets FIELD (FIELD[i] for one item) to VALUE first, as the Inspector
+	// would, then prints the class's public static fields (only FIELD when no value is given).
 	static void Static(string[] a, TextWriter output)
 	{
 		Type type = typeof(PlayerCar_SUBARU).Assembly.GetType(a[1]) ?? typeof(Engine).Assembly.GetType("UnityEngine." + a[1]);
 		if (type == null) throw new CommandException("no class named " + a[1]);
 		if (a.Length >= 4) SetPath(null, type, a[2].Split('.'), 0, string.Join(" ", a, 3, a.Length - 3));
+		string only = a.Length == 3 ? a[2] : null;
+		if (only != null && Lookup(type, only) == null) throw new CommandException("no member " + only + " on " + type.Name);
 		foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Static))
-			if (!f.IsLiteral) output.WriteLine(f.Name + " = " + Format(f.GetValue(null)));
+			if (!f.IsLiteral && (only == null || f.Name == only)) output.WriteLine(f.Name + " = " + Format(f.GetValue(null)));
 		foreach (PropertyInfo p in type.GetProperties(BindingFlags.Public | BindingFlags.Static))
-			if (p.CanRead) output.WriteLine(p.Name + " = " + Format(p.GetValue(null)));
+			if (p.CanRead && (only == null || p.Name == only)) output.WriteLine(p.Name + " = " + Format(p.GetValue(null)));
 	}
 
 	// set OBJECT Component.member[.member...] VALUE; a path that names no component is taken on the object.
