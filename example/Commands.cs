@@ -29,7 +29,7 @@ public static class Commands
 		{
 			output.WriteLine(e.Message);
 		}
-		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is OverflowException)
+		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is OverflowException || e is TargetInvocationException)
 		{
 			output.WriteLine("cannot do \"" + line.Trim() + "\": " + e.Message);
 		}
