@@ -10,17 +10,10 @@ public class MenusTest : GameTest
 
 	string Data { get { return Path.Combine(DataPath, "data001.txt"); } }
 
-	// What the garage (level 0) leaves behind: both save files read, and the version's settings that
-	// its Update sets each frame.
+	// The garage (level 0) creates and reads both save files and sets the version's settings.
 	static void AfterGarage()
 	{
-		FILES.CreateFile();
-		FILES.ReadFile();
-		FILES_DATA.CreateFile();
-		FILES_DATA.ReadFile();
-		JSelectMenu.IosOrAndroid = 2;
-		JSelectMenu.LiteOrFull = 0;
-		JSelectMenu.PosesPistesExo = 6;
+		Load(0);
 	}
 
 	static void Load(int level)
