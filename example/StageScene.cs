@@ -1,6 +1,8 @@
 // The host's part of a stage (levels 10..30): the player car with its wheels, cameras and gauges, the
 // checkpoints, the ground, the touch controls, the effects and two computer cars on their waypoint loops.
-// Placeholder art is named after the field that holds it. The track runs along +z from the start line.
+// Placeholder art is named after the field that holds it. As the follow cameras take it (they sit on the
+// car's -x side), a car's forward is its +x axis, with the wheel colliders turned to drive that way; the
+// track runs along +x from the start line.
 using UnityEngine;
 
 public static class StageScene
@@ -9,7 +11,8 @@ public static class StageScene
 
 	static readonly string[] Corners = { "FL", "FR", "RL", "RR" };
 
-	static readonly Vector3[] WheelSpots = { new Vector3(-0.8f, 0, 1.3f), new Vector3(0.8f, 0, 1.3f), new Vector3(-0.8f, 0, -1.3f), new Vector3(0.8f, 0, -1.3f) };
+	// Front left, front right, rear left, rear right of a car facing +x (its left is +z).
+	static readonly Vector3[] WheelSpots = { new Vector3(1.3f, 0, 0.8f), new Vector3(1.3f, 0, -0.8f), new Vector3(-1.3f, 0, 0.8f), new Vector3(-1.3f, 0, -0.8f) };
 
 	public static void Build(int level)
 	{
@@ -24,8 +27,8 @@ public static class StageScene
 		// The computer cars' skid marks are not the player's (the player's clones are counted and capped).
 		GameObject aiSkid = GameObject.Prefab("AiXoma");
 		Add<ParticleEmitter>(aiSkid);
-		AiCar("AiCar1", new Vector3(-6, 0.6f, -8), "AiWaypoints1", typeof(AiDrawWaypointGizmosScript), aiSkid);
-		AiCar("AiCar2", new Vector3(6, 0.6f, -8), "AiWaypoints2", typeof(DrawWaypointGizmos_Script), aiSkid);
+		AiCar("AiCar1", new Vector3(-8, 0.6f, 6), "AiWaypoints1", typeof(AiDrawWaypointGizmosScript), aiSkid);
+		AiCar("AiCar2", new Vector3(-8, 0.6f, -6), "AiWaypoints2", typeof(DrawWaypointGizmos_Script), aiSkid);
 	}
 
 	static GameObject Obj(string name, Transform parent, Vector3 localPosition)
@@ -79,12 +82,14 @@ public static class StageScene
 		GameObject player = Obj("Player", null, new Vector3(0, 0.6f, 0));
 		player.tag = "Player";
 		Add<Rigidbody>(player);
-		Box(Obj("Collider_Front_WRX", player.transform, new Vector3(0, 0.3f, 2.2f)), Vector3.zero, new Vector3(1.8f, 0.5f, 0.3f), false);
+		Box(Obj("Collider_Front_WRX", player.transform, new Vector3(2.2f, 0.3f, 0)), Vector3.zero, new Vector3(0.3f, 0.5f, 1.8f), false);
 		GameObject centerOfMass = Obj("CenterOfMass", player.transform, new Vector3(0, -0.3f, 0));
 		WheelCollider[] colliders = new WheelCollider[4];
 		for (int i = 0; i < 4; i++)
 		{
-			colliders[i] = Add<WheelCollider>(Obj(Wheels[i], player.transform, WheelSpots[i]));
+			GameObject wheel = Obj(Wheels[i], player.transform, WheelSpots[i]);
+			wheel.transform.localRotation = Quaternion.Euler(0, 90, 0);
+			colliders[i] = Add<WheelCollider>(wheel);
 			GameObject model = Obj(Wheels[i] + "Model", player.transform, WheelSpots[i]);
 			if (i == 0)
 			{
@@ -107,7 +112,7 @@ public static class StageScene
 			Add<CheckRodaYpsos>(model);
 			// The brake disc sits inboard on the wheel's axle (the front models spin about their z axis,
 			// the rear ones about x), clear of the wheel's ground ray.
-			Vector3 disc = i < 2 ? new Vector3(0, 0, 0.3f) : new Vector3(WheelSpots[i].x < 0 ? 0.3f : -0.3f, 0, 0);
+			Vector3 disc = i < 2 ? new Vector3(0, 0, 0.3f) : new Vector3(WheelSpots[i].z > 0 ? 0.3f : -0.3f, 0, 0);
 			Box(Obj("DiscBrake" + Corners[i] + "Subaru", model.transform, disc), Vector3.zero, new Vector3(0.05f, 0.3f, 0.3f), false);
 			if (i >= 2)
 			{
@@ -177,11 +182,11 @@ public static class StageScene
 		System.Type[] scripts = { typeof(Point1Js), typeof(Point2Js), typeof(Point3Js), typeof(Point4Js) };
 		for (int i = 0; i < 4; i++)
 		{
-			GameObject point = Obj("CheckPoint" + (i + 1), null, new Vector3(0, 0, 4 + i * 200));
-			Box(point, new Vector3(0, 2.5f, 0), new Vector3(30, 5, 2), true);
+			GameObject point = Obj("CheckPoint" + (i + 1), null, new Vector3(4 + i * 200, 0, 0));
+			Box(point, new Vector3(0, 2.5f, 0), new Vector3(2, 5, 30), true);
 			point.AddComponent(scripts[i]);
 		}
-		GameObject destroy = Obj("DestroyAllWhells", null, new Vector3(60, 0, 300));
+		GameObject destroy = Obj("DestroyAllWhells", null, new Vector3(300, 0, 60));
 		Box(destroy, new Vector3(0, 2.5f, 0), new Vector3(20, 5, 20), true);
 		Add<DestroyAllWhellsJs>(destroy);
 	}
@@ -221,36 +226,45 @@ public static class StageScene
 
 	static void Effects(GameObject player)
 	{
-		GameObject flame = Obj("FlogaSkasimata", player.transform, new Vector3(0.4f, 0.2f, -2.2f));
+		GameObject flame = Obj("FlogaSkasimata", player.transform, new Vector3(-2.2f, 0.2f, 0.4f));
 		Add<ParticleEmitter>(flame);
 		Add<FlogaSkasimata>(flame);
-		GameObject fireworks = Obj("FlogesWinTermatismos", null, new Vector3(0, 5, 610));
+		GameObject fireworks = Obj("FlogesWinTermatismos", null, new Vector3(610, 5, 0));
 		Add<ParticleEmitter>(fireworks);
 		Add<FlogesWinTermatismos>(fireworks);
 	}
 
 	// Camera1 follows at the menu's distance and height, Camera2 trails the car, Camera3 watches it from
-	// the roadside, Camera4 and Camera5 ride on the car.
+	// the roadside, Camera4 and Camera5 ride on the car looking ahead.
 	static void Cameras(GameObject player)
 	{
+		Quaternion ahead = Quaternion.Euler(0, 90, 0);
 		GameObject point = Obj("ForCamerasPoint", null, new Vector3(-8, 0.6f, 0));
 		Add<ForCamerasPoint>(point).Jeep = player;
-		GameObject camera1 = Obj("Camera1", null, new Vector3(0, 50, -42));
+		GameObject camera1 = Obj("Camera1", null, new Vector3(-42, 50, 0));
 		camera1.tag = "MainCamera";
 		Add<Camera>(camera1);
 		SmoothFollowCamera follow = Add<SmoothFollowCamera>(camera1);
 		follow.target1 = player.transform;
 		follow.target2 = player.transform;
 		follow.target3 = point.transform;
-		GameObject camera2 = Obj("Camera2", null, new Vector3(0, 5, -10));
+		// SmoothFollow trails its target's z axis: a mark on the car turned to face the car's way.
+		GameObject mark = Obj("CameraTarget", player.transform, new Vector3(0, 0.5f, 0));
+		mark.transform.localRotation = ahead;
+		GameObject camera2 = Obj("Camera2", null, new Vector3(-6, 3.1f, 0));
 		Add<Camera>(camera2);
-		Add<SmoothFollow>(camera2).target = player.transform;
-		GameObject camera3 = Obj("Camera3", null, new Vector3(15, 4, 100));
+		SmoothFollow trail = Add<SmoothFollow>(camera2);
+		trail.target = mark.transform;
+		trail.distance = 6;
+		trail.height = 2;
+		GameObject camera3 = Obj("Camera3", null, new Vector3(100, 4, 15));
 		Add<Camera>(camera3);
 		Add<SmoothLookAt>(camera3).target = player.transform;
-		GameObject camera4 = Obj("Camera4", player.transform, new Vector3(0, 1.2f, 0.2f));
+		GameObject camera4 = Obj("Camera4", player.transform, new Vector3(0.2f, 1.2f, 0));
+		camera4.transform.localRotation = ahead;
 		Add<Camera>(camera4);
-		GameObject camera5 = Obj("Camera5", player.transform, new Vector3(0, 0.4f, 2.4f));
+		GameObject camera5 = Obj("Camera5", player.transform, new Vector3(2.4f, 0.4f, 0));
+		camera5.transform.localRotation = ahead;
 		Add<Camera>(camera5);
 		PlayerCar_SUBARU car = player.GetComponent<PlayerCar_SUBARU>();
 		car.Camera1 = camera1;
@@ -261,22 +275,27 @@ public static class StageScene
 	}
 
 	// A computer car with its wheels, held by its brakes until GO, then driven round a loop of four
-	// waypoints (children of the container, 500 apart so that each is reached in turn).
+	// waypoints (children of the container, 500 or more apart so that each is reached in turn). AiCar_Script
+	// drives toward the car's -x side, so the car is turned round to face down the track.
 	static void AiCar(string name, Vector3 start, string route, System.Type gizmos, GameObject skid)
 	{
 		GameObject container = Obj(route, null, Vector3.zero);
 		container.AddComponent(gizmos);
-		float x = start.x;
-		Vector3[] spots = { new Vector3(x, 0, 600), new Vector3(x + 500, 0, 600), new Vector3(x + 500, 0, -400), new Vector3(x, 0, -400) };
+		float side = start.z > 0 ? 500 : -500;
+		Vector3[] spots = { new Vector3(600, 0, start.z), new Vector3(600, 0, start.z + side), new Vector3(-400, 0, start.z + side), new Vector3(-400, 0, start.z) };
 		for (int i = 0; i < spots.Length; i++) Obj(route + "Point" + (i + 1), container.transform, spots[i]);
 
 		GameObject car = Obj(name, null, start);
+		car.transform.localRotation = Quaternion.Euler(0, 180, 0);
 		Add<Rigidbody>(car);
 		WheelCollider[] colliders = new WheelCollider[4];
 		for (int i = 0; i < 4; i++)
 		{
-			colliders[i] = Add<WheelCollider>(Obj(name + Wheels[i], car.transform, WheelSpots[i]));
-			AiWheelAlignment_Script a = Add<AiWheelAlignment_Script>(Obj(name + Wheels[i] + "Model", car.transform, WheelSpots[i]));
+			Vector3 spot = new Vector3(-WheelSpots[i].x, 0, -WheelSpots[i].z);
+			GameObject wheel = Obj(name + Wheels[i], car.transform, spot);
+			wheel.transform.localRotation = Quaternion.Euler(0, -90, 0);
+			colliders[i] = Add<WheelCollider>(wheel);
+			AiWheelAlignment_Script a = Add<AiWheelAlignment_Script>(Obj(name + Wheels[i] + "Model", car.transform, spot));
 			a.CorrespondingCollider = colliders[i];
 			a.SlipPrefab = skid;
 		}

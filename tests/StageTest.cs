@@ -230,7 +230,7 @@ public class StageTest : GameTest
 			if (i == 2)
 			{
 				Engine.Frames(10);
-				Assert.Equal(10, Behind("Camera2"), 2);
+				Assert.Equal(6, Behind("Camera2"), 2);
 			}
 			if (i == 3)
 			{
