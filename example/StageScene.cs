@@ -193,6 +193,11 @@ public static class StageScene
 		Add<ArrowDOWN>(Obj("ArrowDOWN", null, Vector3.zero)).guiTexture.texture = Tex("ArrowDOWN");
 		Add<ArrowLEFT>(Obj("ArrowLEFT", null, Vector3.zero)).guiTexture.texture = Tex("ArrowLEFT");
 		Add<ArrowRIGHT>(Obj("ArrowRIGHT", null, Vector3.zero)).guiTexture.texture = Tex("ArrowRIGHT");
+		// The older UP button (nothing reads its PressUP): laid over ArrowUP's spot, as it has no layout of its own.
+		GUITexture okUp = Add<_OKArrowUP>(Obj("_OKArrowUP", null, Vector3.zero)).guiTexture;
+		okUp.texture = Tex("_OKArrowUP");
+		okUp.transform.localScale = Vector3.zero;
+		okUp.pixelInset = new Rect(Screen.width - Screen.width / 8, 0, Screen.width / 8, Screen.height / 3.5f);
 		// The nitro button stands clear of the arrows (ArrowNitro.Start sets its height).
 		ArrowNitro nitro = Add<ArrowNitro>(Obj("ArrowNitro", null, new Vector3(0.6f, 0, 0)));
 		nitro.NitroExo1 = Tex("NitroExo1");
@@ -261,7 +266,10 @@ public static class StageScene
 	}
 
 	// A computer car with its wheels, held by its brakes until GO, then driven round a loop of four
-	// waypoints (children of the container, 500 apart so that each is reached in turn).
+	// waypoints (children of the container, 500 apart so that each is reached in turn). AiCar_Script
+	// drives toward a waypoint that lies on the car's local -x (torque from -x, steer from z), so the
+	// car's front is its -x side: it is turned to face the first waypoint and its wheels sit front and
+	// back along x.
 	static void AiCar(string name, Vector3 start, string route, System.Type gizmos, GameObject skid)
 	{
 		GameObject container = Obj(route, null, Vector3.zero);
@@ -271,12 +279,14 @@ public static class StageScene
 		for (int i = 0; i < spots.Length; i++) Obj(route + "Point" + (i + 1), container.transform, spots[i]);
 
 		GameObject car = Obj(name, null, start);
+		car.transform.rotation = Quaternion.Euler(0, 90, 0);
 		Add<Rigidbody>(car);
 		WheelCollider[] colliders = new WheelCollider[4];
 		for (int i = 0; i < 4; i++)
 		{
-			colliders[i] = Add<WheelCollider>(Obj(name + Wheels[i], car.transform, WheelSpots[i]));
-			AiWheelAlignment_Script a = Add<AiWheelAlignment_Script>(Obj(name + Wheels[i] + "Model", car.transform, WheelSpots[i]));
+			Vector3 spot = new Vector3(-WheelSpots[i].z, 0, WheelSpots[i].x);
+			colliders[i] = Add<WheelCollider>(Obj(name + Wheels[i], car.transform, spot));
+			AiWheelAlignment_Script a = Add<AiWheelAlignment_Script>(Obj(name + Wheels[i] + "Model", car.transform, spot));
 			a.CorrespondingCollider = colliders[i];
 			a.SlipPrefab = skid;
 		}
