@@ -229,4 +229,80 @@ public class StageEffectsTest : GameTest
 				Assert.Contains((point.position, 1f), Gizmos.Spheres);
 		Assert.Empty(Engine.Errors);
 	}
+
+	// A clone per frame only while a wheel slips sideways over 6, no more once 30 are counted; the skid
+	// sound starts once more than 6 are counted and stops when the slip falls under 5.
+	[Fact]
+	public void SkidClonesOverSlip6CappedAt30WithSoundPast6()
+	{
+		Stage(5);
+		Slip("RealLeftWheel", 6);
+		Engine.Frames(5);
+		Assert.Equal(0, Clones);
+		Slip("RealLeftWheel", 6.5f);
+		Engine.Frames(7);
+		Assert.Equal(7, Clones);
+		Assert.False(SkidSound.isPlaying);
+		Engine.Frame();
+		Assert.True(SkidSound.isPlaying);
+		Engine.Frames(30);
+		Assert.Equal(30, Clones);
+		Slip("RealLeftWheel", 4);
+		Engine.Frames(2);
+		Assert.False(SkidSound.isPlaying);
+	}
+
+	// Marks show over 12 and hide at 9.5 or less; in between they stay as they were.
+	[Fact]
+	public void SkidMarksShowOver12AndHideAt9_5()
+	{
+		Stage(2);
+		foreach ((float slip, bool shown) in new[] { (12f, false), (12.5f, true), (10f, true), (9.5f, false), (11f, false), (-13f, true) })
+		{
+			Slip("RealRightWheel", slip);
+			Engine.Frame();
+			Assert.Equal(shown, Obj("SkidMarkRR").active);
+		}
+	}
+
+	// From 4th gear (rpm 2000), a fall to 600, 400 and 500 rpm shifts down to gears 3, 1 and 2: only gear 2
+	// fires the flame and its sound.
+	[Fact]
+	public void FlameOnlyOnADownshiftToGear2()
+	{
+		Stage();
+		PlayerCar_SUBARU car = Obj("Player").GetComponent<PlayerCar_SUBARU>();
+		foreach ((float rpm, int gear) in new[] { (600f, 3), (400f, 1), (500f, 2) })
+		{
+			Rpm(2000);
+			Engine.Frames(2);
+			Rpm(rpm);
+			Engine.Frames(2);
+			Assert.Equal(gear, car.CurrentGear);
+			Assert.Equal(gear == 2, Obj("FlogaSkasimata").GetComponent<ParticleEmitter>().emit);
+		}
+		Assert.Single(Obj("Player").GetComponentsInChildren(typeof(AudioSource)), a => ((AudioSource)a).Played.Contains("DSkasimataSound"));
+	}
+
+	// Through the countdown the computer cars' front wheels are held by 500 brake torque with no torque
+	// or steering, though their route lies ahead; at GO the brakes let go.
+	[Fact]
+	public void ComputerCarsBrakedUntilGo()
+	{
+		Stage(1);
+		for (int frame = 0; frame < 300; frame += 50)
+		{
+			Assert.True(PlayerCar_SUBARU.Go321Int > 0);
+			foreach (string car in new[] { "AiCar1", "AiCar2" })
+			{
+				WheelCollider front = Wheel(car + "FrontRightWheel");
+				Assert.Equal(500, front.brakeTorque);
+				Assert.Equal(0, front.motorTorque);
+			}
+			Engine.Frames(50);
+		}
+		Engine.Frames(5);
+		Assert.Equal(0, Wheel("AiCar2FrontRightWheel").brakeTorque);
+		Assert.Equal(-600 / 4.2f, Wheel("AiCar2FrontRightWheel").motorTorque, 2);
+	}
 }
