@@ -269,7 +269,8 @@ public static class StageScene
 	// waypoints (children of the container, 500 apart so that each is reached in turn). AiCar_Script
 	// drives toward a waypoint that lies on the car's local -x (torque from -x, steer from z), so the
 	// car's front is its -x side: it is turned to face the first waypoint and its wheels sit front and
-	// back along x.
+	// back along x. Its wheels face the car's back (their axle along the car's z), so the script's
+	// negative torque drives the car toward its front.
 	static void AiCar(string name, Vector3 start, string route, System.Type gizmos, GameObject skid)
 	{
 		GameObject container = Obj(route, null, Vector3.zero);
@@ -279,17 +280,18 @@ public static class StageScene
 		for (int i = 0; i < spots.Length; i++) Obj(route + "Point" + (i + 1), container.transform, spots[i]);
 
 		GameObject car = Obj(name, null, start);
-		car.transform.rotation = Quaternion.Euler(0, 90, 0);
 		Add<Rigidbody>(car);
 		WheelCollider[] colliders = new WheelCollider[4];
 		for (int i = 0; i < 4; i++)
 		{
 			Vector3 spot = new Vector3(-WheelSpots[i].z, 0, WheelSpots[i].x);
 			colliders[i] = Add<WheelCollider>(Obj(name + Wheels[i], car.transform, spot));
+			colliders[i].transform.localRotation = Quaternion.Euler(0, 90, 0);
 			AiWheelAlignment_Script a = Add<AiWheelAlignment_Script>(Obj(name + Wheels[i] + "Model", car.transform, spot));
 			a.CorrespondingCollider = colliders[i];
 			a.SlipPrefab = skid;
 		}
+		car.transform.rotation = Quaternion.Euler(0, 90, 0);
 		AiCar_Script ai = Add<AiCar_Script>(car);
 		ai.FrontLeftWheel = colliders[0];
 		ai.FrontRightWheel = colliders[1];
