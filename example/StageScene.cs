@@ -198,6 +198,11 @@ public static class StageScene
 		Add<ArrowDOWN>(Obj("ArrowDOWN", null, Vector3.zero)).guiTexture.texture = Tex("ArrowDOWN");
 		Add<ArrowLEFT>(Obj("ArrowLEFT", null, Vector3.zero)).guiTexture.texture = Tex("ArrowLEFT");
 		Add<ArrowRIGHT>(Obj("ArrowRIGHT", null, Vector3.zero)).guiTexture.texture = Tex("ArrowRIGHT");
+		// The older UP button (nothing reads its PressUP): laid over ArrowUP's spot, as it has no layout of its own.
+		GUITexture okUp = Add<_OKArrowUP>(Obj("_OKArrowUP", null, Vector3.zero)).guiTexture;
+		okUp.texture = Tex("_OKArrowUP");
+		okUp.transform.localScale = Vector3.zero;
+		okUp.pixelInset = new Rect(Screen.width - Screen.width / 8, 0, Screen.width / 8, Screen.height / 3.5f);
 		// The nitro button stands clear of the arrows (ArrowNitro.Start sets its height).
 		ArrowNitro nitro = Add<ArrowNitro>(Obj("ArrowNitro", null, new Vector3(0.6f, 0, 0)));
 		nitro.NitroExo1 = Tex("NitroExo1");
