@@ -34,5 +34,6 @@ public class ExampleTest : GameTest
 		Commands.Run("inspect Jeep01", output);
 		Assert.StartsWith("level 7", output.ToString());
 		Assert.Contains("no object named Jeep01", output.ToString());
+		Assert.NotNull(Engine.Find("JSelectInfoBack").GetComponent<JSelectInfoBack>());
 	}
 }
