@@ -36,7 +36,7 @@ public static class GarageScene
 		AudioSource click = menu.AddComponent<AudioSource>();
 		click.clip = new AudioClip("clip");
 		JSelectMenu script = menu.AddComponent<JSelectMenu>();
-		Placeholders(script);
+		Scenes.Placeholders(script);
 		script.RabaGameObject = lift;
 		script.DoorMprostaGameObject = door;
 
@@ -69,7 +69,7 @@ public static class GarageScene
 		Component script = jeep.AddComponent(type);
 		foreach (WheelCollider w in new[] { fl, fr, rl, rr })
 			type.GetField(w.name)?.SetValue(script, w);
-		Placeholders(script);
+		Scenes.Placeholders(script);
 		return jeep;
 	}
 
@@ -79,19 +79,5 @@ public static class GarageScene
 		wheel.transform.parent = car.transform;
 		wheel.transform.localPosition = new Vector3(x, 0, z);
 		return wheel.AddComponent<WheelCollider>();
-	}
-
-	// Blank art for every empty art field, named after the field.
-	public static void Placeholders(Component script)
-	{
-		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			if (f.GetValue(script) != null) continue;
-			if (f.FieldType == typeof(Texture)) f.SetValue(script, new Texture(f.Name));
-			else if (f.FieldType == typeof(GUISkin)) f.SetValue(script, new GUISkin(f.Name));
-			else if (f.FieldType == typeof(Font)) f.SetValue(script, new Font(f.Name));
-			else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip(f.Name));
-			else if (f.FieldType == typeof(Material)) f.SetValue(script, new Material { name = f.Name });
-		}
 	}
 }

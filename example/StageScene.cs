@@ -55,11 +55,6 @@ public static class StageScene
 
 	static Texture Tex(string name) { return new Texture(name); }
 
-	static GUIText Text(string name, float x, float y)
-	{
-		return Add<GUIText>(Obj(name, null, new Vector3(x, y, 0)));
-	}
-
 	// The ground: a wide box whose top is at y = 0, where the car's brake discs may touch.
 	static void Ground()
 	{
@@ -130,48 +125,11 @@ public static class StageScene
 		car.CenterOfMass = centerOfMass.transform;
 		car.CarObject = player;
 		car.GearRatio = new float[] { 4.2f, 3.1f, 2.3f, 1.7f, 1.3f, 1.0f };
-		car.brakeLights = new Material { name = "brakeLights" };
-		car.GuiSkin1 = new GUISkin("GuiSkin1");
-		car.GuiSkin2 = new GUISkin("GuiSkin2");
-		car.GuiSkin3 = new GUISkin("GuiSkin3");
-		car.GuiSkin4 = new GUISkin("GuiSkin4");
-		car.myFont1 = new Font("myFont1");
-		car.myFontNormal = new Font("myFontNormal");
-		car.DCar = new AudioClip("DCar");
-		car.RodesHitSound = new AudioClip("RodesHitSound");
-		car.XomaSound = new AudioClip("XomaSound");
-		car.DWinSound = new AudioClip("DWinSound");
-		car.DGo321Sound = new AudioClip("DGo321Sound");
-		car.DGoGoSound = new AudioClip("DGoGoSound");
-		car.DSkasimataSound = new AudioClip("DSkasimataSound");
-		car.DSkidSound = new AudioClip("DSkidSound");
-		car.LapTimeText = Text("LapTimeText", 0.5f, 0.95f);
-		car.LapTimeTextShadow = Text("LapTimeTextShadow", 0.5f, 0.95f);
-		car.SpeedText = Text("SpeedText", 0.5f, 0.9f);
-		car.YouWinText = Text("YouWinText", 0.5f, 0.5f);
-		car.icon = Tex("icon");
-		car.RestartTexture = Tex("RestartTexture");
-		car.LeaveTexture = Tex("LeaveTexture");
-		car.NextTexture = Tex("NextTexture");
-		car.PauseLabelTexture = Tex("PauseLabelTexture");
-		car.YouWinTexture = Tex("YouWinTexture");
-		car.YouLoseTexture = Tex("YouLoseTexture");
-		car.YouWin1osTexture = Tex("YouWin1osTexture");
-		car.YouWin2osTexture = Tex("YouWin2osTexture");
-		car.YouWin3osTexture = Tex("YouWin3osTexture");
-		car.YouWin1stTexture = Tex("YouWin1stTexture");
-		car.YouWin2ndTexture = Tex("YouWin2ndTexture");
-		car.YouWin3rdTexture = Tex("YouWin3rdTexture");
-		car.PauseTexture = Tex("PauseTexture");
-		car.PlayTexture = Tex("PlayTexture");
-		car.SuspensionTisEkatoTexture = Tex("SuspensionTisEkatoTexture");
-		car.CameraTexture = Tex("CameraTexture");
-		car.Go3Texture = Tex("Go3Texture");
-		car.Go2Texture = Tex("Go2Texture");
-		car.Go1Texture = Tex("Go1Texture");
-		car.GoGoTexture = Tex("GoGoTexture");
-		car.StrofometroDiktis = Tex("StrofometroDiktis");
-		car.StrofometroKantran = Tex("StrofometroKantran");
+		Scenes.Placeholders(car);
+		car.LapTimeText = Scenes.Text("LapTimeText", 0.5f, 0.95f);
+		car.LapTimeTextShadow = Scenes.Text("LapTimeTextShadow", 0.5f, 0.95f);
+		car.SpeedText = Scenes.Text("SpeedText", 0.5f, 0.9f);
+		car.YouWinText = Scenes.Text("YouWinText", 0.5f, 0.5f);
 		return player;
 	}
 

@@ -27,7 +27,7 @@ public class MenusTest : GameTest
 	{
 		GameObject o = new GameObject(typeof(T).Name);
 		o.AddComponent<AudioSource>();
-		MenuScenes.Placeholders(o.AddComponent<T>());
+		Scenes.Placeholders(o.AddComponent<T>());
 		Engine.Frame();
 	}
 
