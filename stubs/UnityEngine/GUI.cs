@@ -31,8 +31,6 @@ namespace UnityEngine
 
 		public Texture(string name) { this.name = name; }
 
-		public int width { get; set; } = 64;
-
 		public int height { get; set; } = 64;
 	}
 
@@ -286,11 +284,10 @@ namespace UnityEngine
 			}
 		}
 
-		public float fieldOfView { get; set; } = 60;
-
+		// A vertical field of view of 60 degrees.
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			float half = (float)Math.Tan(fieldOfView * Math.PI / 360.0);
+			float half = (float)Math.Tan(Math.PI / 6);
 			float aspect = (float)Screen.width / Screen.height;
 			Vector3 local = new Vector3((position.x / Screen.width * 2 - 1) * half * aspect, (position.y / Screen.height * 2 - 1) * half, 1);
 			return new Ray(transform.position, transform.rotation * local);
