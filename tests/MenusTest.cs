@@ -25,9 +25,7 @@ public class MenusTest : GameTest
 	// A script that no scene places, on an object of its own.
 	static void Own<T>() where T : MonoBehaviour
 	{
-		GameObject o = new GameObject(typeof(T).Name);
-		o.AddComponent<AudioSource>();
-		Scenes.Placeholders(o.AddComponent<T>());
+		Scenes.Placeholders(OwnObject.Make<T>(typeof(T).Name, typeof(AudioSource)));
 		Engine.Frame();
 	}
 

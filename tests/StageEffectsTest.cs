@@ -1,33 +1,14 @@
 using UnityEngine;
 using Xunit;
+using static Race;
 
 // The stage's brake discs, wheels, skids, effects, gauges, touch buttons and computer cars (R8..R13)
 // through StageScene and the frame loop; physics reports are set as the typed commands set / collide do.
 public class StageEffectsTest : GameTest
 {
-	static readonly string[] Wheels = { "FrontLeftWheel", "FrontRightWheel", "RealLeftWheel", "RealRightWheel" };
-
 	static GameObject Obj(string name) { return Engine.Find(name); }
 
-	static WheelCollider Wheel(string name) { return Obj(name).GetComponent<WheelCollider>(); }
-
 	static Transform Model(string wheel) { return Obj(wheel + "Model").transform; }
-
-	// The race as the menus leave it (save files made, stage 1 chosen), run up to GO by default.
-	static void Stage(int frames = 305)
-	{
-		FILES.CreateFile();
-		FILES_DATA.CreateFile();
-		FILES_DATA.ReadFile();
-		JSelectMenu.PistaSelect = 1;
-		Engine.LoadLevel(10);
-		Engine.Frames(frames);
-	}
-
-	static void Rpm(float rpm, string car = "")
-	{
-		foreach (string w in Wheels) Wheel(car + w).rpm = rpm;
-	}
 
 	// collide OBJECT enter|exit OTHER
 	static void Collide(string obj, string message, string other)
@@ -55,7 +36,7 @@ public class StageEffectsTest : GameTest
 
 	static void Touch(params (TouchPhase phase, float x, float y)[] touches)
 	{
-		Engine.SetTouches(System.Array.ConvertAll(touches, t => new Touch { phase = t.phase, position = new Vector2(t.x, t.y) }));
+		Engine.SetTouches(System.Array.ConvertAll(touches, t => OwnObject.Touch(t.phase, t.x, t.y)));
 		Engine.Frame();
 	}
 
@@ -85,7 +66,7 @@ public class StageEffectsTest : GameTest
 	[Fact]
 	public void R9_WheelsSitOnTheirCollidersSpinAndSkid()
 	{
-		Stage(5);
+		Stage(frames: 5);
 		foreach (string w in Wheels) Assert.Equal(0.5f, Model(w).position.y, 3);
 		Rpm(100);
 		Rpm(100, "AiCar1");
@@ -172,7 +153,7 @@ public class StageEffectsTest : GameTest
 	{
 		Screen.width = 1000;
 		Screen.height = 600;
-		Stage(2);
+		Stage(frames: 2);
 		Assert.Equal(new Rect(875, 0, 125, 600 / 3.5f), Obj("ArrowUP").GetComponent<GUITexture>().pixelInset);
 		Assert.Equal(new Rect(687.5f, 0, 125, 600 / 5.5f), Obj("ArrowDOWN").GetComponent<GUITexture>().pixelInset);
 		Touch((TouchPhase.Stationary, 900, 80));
@@ -235,7 +216,7 @@ public class StageEffectsTest : GameTest
 	[Fact]
 	public void SkidClonesOverSlip6CappedAt30WithSoundPast6()
 	{
-		Stage(5);
+		Stage(frames: 5);
 		Slip("RealLeftWheel", 6);
 		Engine.Frames(5);
 		Assert.Equal(0, Clones);
@@ -256,7 +237,7 @@ public class StageEffectsTest : GameTest
 	[Fact]
 	public void SkidMarksShowOver12AndHideAt9_5()
 	{
-		Stage(2);
+		Stage(frames: 2);
 		foreach ((float slip, bool shown) in new[] { (12f, false), (12.5f, true), (10f, true), (9.5f, false), (11f, false), (-13f, true) })
 		{
 			Slip("RealRightWheel", slip);
@@ -289,7 +270,7 @@ public class StageEffectsTest : GameTest
 	[Fact]
 	public void ComputerCarsBrakedUntilGo()
 	{
-		Stage(1);
+		Stage(frames: 1);
 		for (int frame = 0; frame < 300; frame += 50)
 		{
 			Assert.True(PlayerCar_SUBARU.Go321Int > 0);

@@ -1,33 +1,13 @@
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Race;
 
 // The stage (levels 10..30) through StageScene and the frame loop; physics reports are set as the typed
 // commands set / trigger / collide set them.
 public class StageTest : GameTest
 {
-	static readonly string[] Wheels = { "FrontLeftWheel", "FrontRightWheel", "RealLeftWheel", "RealRightWheel" };
-
 	static PlayerCar_SUBARU Car { get { return Engine.Find("Player").GetComponent<PlayerCar_SUBARU>(); } }
-
-	static WheelCollider Wheel(string name) { return Engine.Find(name).GetComponent<WheelCollider>(); }
-
-	// The race as the menus leave it: both save files made and read, the stage chosen, its level built;
-	// then the frames of the countdown up to GO.
-	static void Stage(int stage = 1, int frames = 305)
-	{
-		FILES.CreateFile();
-		FILES_DATA.CreateFile();
-		FILES_DATA.ReadFile();
-		JSelectMenu.PistaSelect = stage;
-		Engine.LoadLevel(9 + stage);
-		Engine.Frames(frames);
-	}
-
-	static void Rpm(float rpm)
-	{
-		foreach (string w in Wheels) Wheel(w).rpm = rpm;
-	}
 
 	// trigger OBJECT enter Collider_Front_WRX
 	static void Trigger(string obj, string other = "Collider_Front_WRX")
@@ -37,7 +17,7 @@ public class StageTest : GameTest
 
 	static void Touch(TouchPhase phase, float x, float y)
 	{
-		Engine.SetTouches(new Touch { phase = phase, position = new Vector2(x, y) });
+		Engine.SetTouches(OwnObject.Touch(phase, x, y));
 	}
 
 	static string Lap() { return GUI.Drawn.Find(r => r.Caption.StartsWith("Time ")).Caption; }
