@@ -1,7 +1,7 @@
 /*
  * A nitro button that spends a boost when a finger rests still on it, using the single static
- * PressNITRO as a latch. The latch lets one press spend only one boost until a tracked touch ends
- * or all fingers lift. Spending needs only NitroOn at 0 and the latch clear. Layout and the
+ * PressNITRO as a latch. The latch lets one press spend only one boost until a touch ends on the
+ * button or all fingers lift. Spending needs NitroOn at 0, the latch clear and a boost left. Layout and the
  * show-or-hide rule match ArrowNitro.
  */
 using UnityEngine;
@@ -82,23 +82,23 @@ public class ArrowNitroPrinApoTriaNITROPRESS : MonoBehaviour
             // hold spends nothing more.
             if (touch1.phase == TouchPhase.Stationary && guiTexture.HitTest(touch1.position))
             {
-                if (PlayerCar_SUBARU.NitroOn == 0 && PressNITRO == 0)
+                if (PlayerCar_SUBARU.NitroOn == 0 && PressNITRO == 0 && PlayerCar_SUBARU.NitroPosaExo > 0)
                 {
                     PressNITRO = 1;
                     PlayerCar_SUBARU.NitroPosaExo = PlayerCar_SUBARU.NitroPosaExo - 1;
                 }
             }
-            else if (touch1.phase == TouchPhase.Ended || touch1.phase == TouchPhase.Canceled) PressNITRO = 0;
+            else if ((touch1.phase == TouchPhase.Ended || touch1.phase == TouchPhase.Canceled) && guiTexture.HitTest(touch1.position)) PressNITRO = 0;
 
             if (touch2.phase == TouchPhase.Stationary && guiTexture.HitTest(touch2.position))
             {
-                if (PlayerCar_SUBARU.NitroOn == 0 && PressNITRO == 0)
+                if (PlayerCar_SUBARU.NitroOn == 0 && PressNITRO == 0 && PlayerCar_SUBARU.NitroPosaExo > 0)
                 {
                     PressNITRO = 1;
                     PlayerCar_SUBARU.NitroPosaExo = PlayerCar_SUBARU.NitroPosaExo - 1;
                 }
             }
-            else if (touch2.phase == TouchPhase.Ended || touch2.phase == TouchPhase.Canceled) PressNITRO = 0;
+            else if ((touch2.phase == TouchPhase.Ended || touch2.phase == TouchPhase.Canceled) && guiTexture.HitTest(touch2.position)) PressNITRO = 0;
         }
 
         if (Input.touchCount == 1)
@@ -108,7 +108,7 @@ public class ArrowNitroPrinApoTriaNITROPRESS : MonoBehaviour
             // A lone touch follows the same latch rule as the multi-touch branch.
             if (touch3.phase == TouchPhase.Stationary && guiTexture.HitTest(touch3.position))
             {
-                if (PlayerCar_SUBARU.NitroOn == 0 && PressNITRO == 0)
+                if (PlayerCar_SUBARU.NitroOn == 0 && PressNITRO == 0 && PlayerCar_SUBARU.NitroPosaExo > 0)
                 {
                     PressNITRO = 1;
                     PlayerCar_SUBARU.NitroPosaExo = PlayerCar_SUBARU.NitroPosaExo - 1;

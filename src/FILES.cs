@@ -264,7 +264,7 @@ public class FILES : MonoBehaviour {
 
         if ( File.Exists(path) ) {
 
-            StreamReader sr = new StreamReader(path);
+            using StreamReader sr = new StreamReader(path);
             string line = sr.ReadLine();
             int ii = 0;
 

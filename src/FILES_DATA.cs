@@ -290,7 +290,7 @@ public class FILES_DATA : MonoBehaviour
 		FILES_DATA.SaveTestText = path;
 		if (File.Exists(path))
 		{
-			StreamReader streamReader = new StreamReader(path);
+			using StreamReader streamReader = new StreamReader(path);
 			string text6 = streamReader.ReadLine();
 			int num = 0;
 			while (text6 != null)

@@ -33,7 +33,7 @@ public class NEW_FILES0 : MonoBehaviour {
         if (File.Exists(fileName)) {
             
 			
-         	StreamReader sr = File.OpenText(fileName);
+         	using StreamReader sr = File.OpenText(fileName);
 			  string line = sr.ReadLine();
             int ii = 0;
             for (ii=0; line != null; ii++){

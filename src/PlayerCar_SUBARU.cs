@@ -1592,7 +1592,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 
 	public virtual void CheckGkazi()
 	{
-		if (throttle < 0 && this.FrontLeftWheel.rpm >= 0)
+		if (throttle < 0 && this.FrontLeftWheel != null && this.FrontLeftWheel.rpm >= 0)
 		{
 			if (this.FrontLeftWheel != null && this.FrontLeftWheel.rpm >= 0)
 			{
@@ -1664,7 +1664,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 
 		this.SuspensionTisEkatoInt = (int)this.SuspensionTisEkatoPrint;
 
-		if (this.FLhit > 28000)
+		if (this.FLhit > 280)
 		{
 			if (this.FLhit > 740)
 			{
@@ -1681,7 +1681,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 			}
 		}
 		
-		if (this.FRhit > 28000)
+		if (this.FRhit > 280)
 		{
 			if (this.FRhit > 740)
 			{
@@ -1698,7 +1698,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 			}
 		}
 		
-		if (this.RLhit > 28000)
+		if (this.RLhit > 280)
 		{
 			if (this.RLhit > 740)
 			{
@@ -1715,7 +1715,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 			}
 		}
 		
-		if (this.RRhit > 28000)
+		if (this.RRhit > 280)
 		{
 			if (this.RRhit > 740)
 			{
@@ -2044,7 +2044,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 		}
 
 		float sidewaysGrip;
-		sidewaysGrip = 1.4f - ((UnityEngine.Mathf.Abs(TURN + (RigidbodyVelocityMagnitude / 40))) / 5);
+		sidewaysGrip = 1.4f - ((UnityEngine.Mathf.Abs(TURN) + (RigidbodyVelocityMagnitude / 40)) / 5);
 		
 		if (this.FrontLeftWheel != null && this.FrontRightWheel != null)
 		this.transform.RotateAround(this.transform.TransformPoint((this.FrontLeftWheel.transform.localPosition + this.FrontRightWheel.transform.localPosition) * 0.5f), this.transform.up, this.TURN * 2 * UnityEngine.Time.deltaTime);

@@ -460,7 +460,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 90, Screen.height / 3, Screen.width / 10, Screen.height / 20), "Nitro"))
             {
                 NitroBottonGUI = 1;
-                PlayerCar_SUBARU.NitroPosaExo--;
+                NitroPosaExo--;
             }
         }
         if (NitroPosaExo > 0 && !(NitroTime < 2) && System.Convert.ToBoolean(SuspensionBreak == 0))

@@ -1,7 +1,7 @@
 /*
  * Turns a steering-wheel object about its local y axis from the shared steer value, at 15 degrees
- * per second per unit. It springs back toward centre at 260 degrees per second when steering stops
- * or reverses.
+ * per second per unit. It springs back toward centre at 260 degrees per second, stopping there,
+ * when steering stops or reverses.
  */
 using UnityEngine;
 
@@ -25,10 +25,10 @@ public class Timoni : MonoBehaviour {
 	transform.Rotate(new Vector3(0, 40, 0), Time.deltaTime*r*15);	
 		
 		if(r == 0 && transform.localEulerAngles.y > 00 && transform.localEulerAngles.y < 120 || r < 0 && transform.localEulerAngles.y > 0 && transform.localEulerAngles.y < 120 )
-		transform.Rotate(new Vector3(0, 40, 0), Time.deltaTime*-260);	
+		transform.Rotate(new Vector3(0, 40, 0), -Mathf.Min(Time.deltaTime*260, transform.localEulerAngles.y));	
 	
 		if(r == 0 && transform.localEulerAngles.y > 235 && transform.localEulerAngles.y < 360 || r > 0 && transform.localEulerAngles.y > 235 && transform.localEulerAngles.y < 360 )
-		transform.Rotate(new Vector3(0, 40, 0), Time.deltaTime*260);
+		transform.Rotate(new Vector3(0, 40, 0), Mathf.Min(Time.deltaTime*260, 360 - transform.localEulerAngles.y));
 	
 	}
 }

@@ -82,11 +82,11 @@ public class drive : MonoBehaviour {
 		// frame toward zero.
 		if(Bthrottle > 0){
 			throttle = Bthrottle;
-			Bthrottle = Bthrottle - 0.001f;
+			Bthrottle = Mathf.Max(Bthrottle - 0.001f, 0);
 		}
 		if(Bthrottle < 0){
 			throttle = Bthrottle;
-			Bthrottle = Bthrottle + 0.001f;
+			Bthrottle = Mathf.Min(Bthrottle + 0.001f, 0);
 		}
 		
 		// A full axis adds 1/22, about 0.045, per frame, so after the 0.03 drag throttle climbs
@@ -121,10 +121,10 @@ public class drive : MonoBehaviour {
 		// Yaw per frame grows with steer times throttle, so reversing throttle turns the car the
 		// other way for the same steer.
 		if(throttle > 0)
-		transform.RotateAround (transform.position, transform.up, Time.deltaTime + (steer * throttle));
+		transform.RotateAround (transform.position, transform.up, steer * throttle);
 		
 		if(throttle < 0)
-		transform.RotateAround (transform.position, transform.up, Time.deltaTime + (steer * throttle));
+		transform.RotateAround (transform.position, transform.up, steer * throttle);
 		
 		
 		//deccelerate by air  resistance 
@@ -135,11 +135,11 @@ public class drive : MonoBehaviour {
 		
 		if(Bsteer > 0){
 			steer = Bsteer;
-			Bsteer = Bsteer - 0.003f;
+			Bsteer = Mathf.Max(Bsteer - 0.003f, 0);
 		}
 		if(Bsteer < 0){
 			steer = Bsteer;
-			Bsteer = Bsteer +  0.003f;
+			Bsteer = Mathf.Min(Bsteer +  0.003f, 0);
 		}		
 		
 		// Moves throttle/5 units per frame along local forward; e.g. throttle 1.5 moves 0.3 units.

@@ -75,6 +75,22 @@ public class StageTest : GameTest
 		Engine.Frames(25);
 		Assert.Equal(1, Car.UP);
 		Assert.True(Wheel("RealLeftWheel").motorTorque > 400);
+		// At speed the sideways grip is the same steering either way.
+		Engine.SetTouches();
+		Engine.Frames(30);
+		Car.rigidbody.velocity = new Vector3(20, 0, 0);
+		Engine.SetKey("right", true);
+		Engine.Frames(10);
+		float grip = Wheel("RealLeftWheel").sidewaysFriction.stiffness;
+		Engine.SetKey("right", false);
+		Engine.Frames(20);
+		Engine.SetKey("left", true);
+		Engine.Frames(10);
+		Assert.Equal(grip, Wheel("RealLeftWheel").sidewaysFriction.stiffness, 2);
+		// Braking goes on without a front left wheel.
+		Car.FrontLeftWheel = null;
+		Engine.SetKey("down", true);
+		Engine.Frames(5);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -301,9 +317,9 @@ public class StageTest : GameTest
 	[Fact]
 	public void SuspensionLimitFollowsItsUpgradeLevel()
 	{
-		// A wheel hit breaks it over 28000 and over 12200 + 250 x level (+ 4000 from level 10); the box
-		// tells only below level 10.
-		(int level, float hit, bool broken)[] cases = { (1, 28000, false), (1, 28100, true), (10, 28100, true), (50, 28500, false), (50, 28800, true) };
+		// A wheel hit breaks it over 12200 + 250 x level (+ 4000 from level 10); the box tells only below
+		// level 10.
+		(int level, float hit, bool broken)[] cases = { (1, 12450, false), (1, 12500, true), (10, 18800, true), (50, 28500, false), (50, 28800, true) };
 		foreach (var c in cases)
 		{
 			Stage(frames: 0);

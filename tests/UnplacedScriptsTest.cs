@@ -200,6 +200,7 @@ public class UnplacedScriptsTest : GameTest
 		Assert.Equal(10 * (1f / 22 - 0.03f), car.throttle, 4);
 		Assert.Equal(1 + car.throttle / 4, car.GetComponent<AudioSource>().pitch, 4);
 		Assert.Equal(0.17f, car.transform.position.z, 3);
+		Assert.Equal(0, car.transform.eulerAngles.y);
 		Engine.SetKey("left", true);
 		Engine.Frames(5);
 		Assert.InRange(car.transform.eulerAngles.y, 359, 360);
@@ -233,6 +234,13 @@ public class UnplacedScriptsTest : GameTest
 		Engine.Frames(50);
 		Assert.InRange(car.Bthrottle, -0.001f, 0.001f);
 		Assert.InRange(car.Bsteer, -0.003f, 0.003f);
+		// Spent impulses leave the arrow keys in charge.
+		Engine.Frames(10);
+		Engine.SetKey("up", true);
+		Engine.SetKey("right", true);
+		Engine.Frames(20);
+		Assert.Equal(20 * (1f / 22 - 0.03f), car.throttle, 2);
+		Assert.InRange(car.steer, 1.5f, 1.625f);
 	}
 	[Fact]
 	public void Drive_KeyboardSteerReturnsToCentreFromEitherSide()
@@ -261,6 +269,12 @@ public class UnplacedScriptsTest : GameTest
 		Assert.Equal(1, PlayerCar_SUBARU.NitroPosaExo);
 		Assert.Equal(1, ArrowNitroPrinApoTriaNITROPRESS.PressNITRO);
 		Assert.True(button.enabled);
+		// A second finger lifting elsewhere leaves the held press latched.
+		Engine.SetTouches(Touch(Still, 50, 160), Touch(TouchPhase.Ended, 700, 400));
+		Engine.Frame();
+		Engine.SetTouches(Touch(Still, 50, 160));
+		Engine.Frame();
+		Assert.Equal(1, PlayerCar_SUBARU.NitroPosaExo);
 		Engine.SetTouches(Touch(TouchPhase.Ended, 50, 160));
 		Engine.Frame();
 		Assert.Equal(0, ArrowNitroPrinApoTriaNITROPRESS.PressNITRO);
@@ -273,6 +287,12 @@ public class UnplacedScriptsTest : GameTest
 		Engine.Frame();
 		Assert.Equal(0, PlayerCar_SUBARU.NitroPosaExo);
 		Assert.False(button.enabled);
+		// With none left, a new press on the hidden button spends nothing.
+		Engine.SetTouches(Touch(TouchPhase.Ended, 50, 160));
+		Engine.Frame();
+		Engine.SetTouches(Touch(Still, 50, 160));
+		Engine.Frame();
+		Assert.Equal(0, PlayerCar_SUBARU.NitroPosaExo);
 	}
 	[Fact]
 	public void X5_CarsMove_SlidesBackAlongZInFixedSteps()

@@ -246,6 +246,10 @@ namespace UnityEngine
 
 		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 
+		public static float Max(float a, float b) { return a > b ? a : b; }
+
+		public static float Min(float a, float b) { return a < b ? a : b; }
+
 		internal static float Clamp01(float t) { return t < 0 ? 0 : t > 1 ? 1 : t; }
 
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
