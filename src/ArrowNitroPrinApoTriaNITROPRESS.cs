@@ -1,8 +1,8 @@
 /*
  * A nitro button that spends a boost when a finger rests still on it, using the single static
  * PressNITRO as a latch. The latch lets one press spend only one boost until a touch ends on the
- * button or all fingers lift. Spending needs NitroOn at 0, the latch clear and a boost left. Layout and the
- * show-or-hide rule match ArrowNitro.
+ * button or all fingers lift. Spending needs NitroOn at 0, the latch clear and a boost left.
+ * Layout and the show-or-hide rule match ArrowNitro.
  */
 using UnityEngine;
 
