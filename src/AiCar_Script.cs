@@ -149,15 +149,15 @@ public class AiCar_Script : MonoBehaviour {
 	}
 
 	public virtual void NavigateTowardsWaypoint() {
-		Transform Tname = waypoints[currentWaypoint] as Transform;
+		Transform waypoint = waypoints[currentWaypoint] as Transform;
 	
 		//find the relative position of the next waypoint
 		Vector3 waypointRelativePos = Vector3.zero;
 		
 		// The waypoint is taken at the car's own height, so height differences don't affect
 		// steering. The steer value is then the waypoint's local z share of its distance.
-		if(Tname != null)
-		waypointRelativePos = transform.InverseTransformPoint (new Vector3 (Tname.position.x,transform.position.y, Tname.position.z));
+		if(waypoint != null)
+		waypointRelativePos = transform.InverseTransformPoint (new Vector3 (waypoint.position.x,transform.position.y, waypoint.position.z));
 		
 		
 		

@@ -25,17 +25,17 @@ public class CameraFollowObjectMainMenu : MonoBehaviour
 		{
 			return;
 		}
-		float b = target.eulerAngles.y;
-		float num = target.position.y + height;
-		float a = transform.eulerAngles.y;
-		float num2 = transform.position.y;
-		a = Mathf.LerpAngle(a, b + 90, rotationDamping * Time.deltaTime * 0.45f);
-		num2 = Mathf.Lerp(num2, num, heightDamping * Time.deltaTime);
-		Quaternion quaternion = Quaternion.Euler(0, a, 0);
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle + 90, rotationDamping * Time.deltaTime * 0.45f);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
 		transform.position = target.position;
-		transform.position -= quaternion * Vector3.forward * distance;
+		transform.position -= currentRotation * Vector3.forward * distance;
 		Vector3 position = transform.position;
-		position.y = num2;
+		position.y = currentHeight;
 		transform.position = position;
 		transform.LookAt(target);
 	}

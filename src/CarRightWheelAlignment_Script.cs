@@ -12,29 +12,29 @@ public class CarRightWheelAlignment_Script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		RaycastHit hit = default(RaycastHit);
-		Vector3 to = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
-		if (Physics.Raycast(to, -CorrespondingCollider.transform.up, out hit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
+		RaycastHit hit;
+		Vector3 colliderCenterPoint = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
+		if (Physics.Raycast(colliderCenterPoint, -CorrespondingCollider.transform.up, out hit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
 		{
 			transform.position = hit.point + CorrespondingCollider.transform.up * CorrespondingCollider.radius;
 		}
 		else
 		{
-			transform.position = to - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
+			transform.position = colliderCenterPoint - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
 		}
 		RotationValue -= CorrespondingCollider.rpm * 6 * Time.deltaTime;
 		transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(0, -90 + CorrespondingCollider.steerAngle, RotationValue);
-		WheelHit hit2 = default(WheelHit);
-		CorrespondingCollider.GetGroundHit(out hit2);
-		if (Mathf.Abs(hit2.sidewaysSlip) > 0)
+		WheelHit groundHit;
+		CorrespondingCollider.GetGroundHit(out groundHit);
+		if (Mathf.Abs(groundHit.sidewaysSlip) > 0)
 		{
-			PlayerCar_SUBARU.SkidMetritis = Mathf.Abs(hit2.sidewaysSlip);
+			PlayerCar_SUBARU.SkidMetritis = Mathf.Abs(groundHit.sidewaysSlip);
 		}
-		if (Mathf.Abs(hit2.sidewaysSlip) > 6)
+		if (Mathf.Abs(groundHit.sidewaysSlip) > 6)
 		{
-			if (PlayerCar_SUBARU.PosaFindXomaClone < 30 && (bool)SlipPrefab)
+			if (PlayerCar_SUBARU.PosaFindXomaClone < 30 && SlipPrefab)
 			{
-				Instantiate(SlipPrefab, hit2.point, Quaternion.identity);
+				Instantiate(SlipPrefab, groundHit.point, Quaternion.identity);
 			}
 		}
 	}

@@ -6,8 +6,7 @@ public class CrashController : MonoBehaviour
 {
 	public virtual void OnCollisionEnter(Collision collInfo)
 	{
-		float num = default(float);
-		num = collInfo.relativeVelocity.magnitude * 0.08f;
+		float strength = collInfo.relativeVelocity.magnitude * 0.08f;
 	}
 
 	public virtual void Main()

@@ -6,9 +6,8 @@ public class CrashController1 : MonoBehaviour
 {
 	public virtual void OnCollisionEnter(Collision collInfo)
 	{
-		float num = default(float);
-		num = collInfo.relativeVelocity.magnitude * 0.08f;
-		print(num);
+		float strength = collInfo.relativeVelocity.magnitude * 0.08f;
+		print(strength);
 	}
 
 	public virtual void Main()

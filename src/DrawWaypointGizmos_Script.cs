@@ -6,11 +6,11 @@ public class DrawWaypointGizmos_Script : MonoBehaviour
 {
 	public virtual void OnDrawGizmos()
 	{
-		Component[] componentsInChildren = gameObject.GetComponentsInChildren(typeof(Transform));
+		Component[] waypoints = gameObject.GetComponentsInChildren(typeof(Transform));
 
-		foreach (Component c in componentsInChildren)
+		foreach (Component waypoint in waypoints)
 		{
-			Gizmos.DrawSphere(((Transform)c).position, 1);
+			Gizmos.DrawSphere(((Transform)waypoint).position, 1);
 		}
 	}
 

@@ -4,7 +4,6 @@
  * unchanged.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -15,15 +14,15 @@ public class ForCamerasPoint : MonoBehaviour
 	public virtual void Update()
 	{
 		// A Jeep at x = 100 with VelocityCameras = 10 gives 100 - 8 - 4 = 88.
-		float num = this.Jeep.transform.position.x - 8f - PlayerCar_SUBARU.VelocityCameras / 2.5f;
+		float targetX = this.Jeep.transform.position.x - 8f - PlayerCar_SUBARU.VelocityCameras / 2.5f;
 		// transform.position returns a copy, so each axis is edited on the copy and then assigned
 		// back.
 		Vector3 position = this.transform.position;
-		position.x = num;
+		position.x = targetX;
 		this.transform.position = position;
-		float num3 = this.Jeep.transform.position.y + 0f;
-		Vector3 vector = this.transform.position;
-		vector.y = num3;
-		this.transform.position = vector;
+		float targetY = this.Jeep.transform.position.y + 0f;
+		Vector3 levelPosition = this.transform.position;
+		levelPosition.y = targetY;
+		this.transform.position = levelPosition;
 	}
 }

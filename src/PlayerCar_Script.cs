@@ -173,17 +173,17 @@ public class PlayerCar_Script : MonoBehaviour {
 			
 			if(PosoRotate > 210)
 			{
-				int j  = 210;
-				Vector3 v = transform.localEulerAngles;
-       			v.y = j;
-       			transform.localEulerAngles = v;
+				int maxHeading  = 210;
+				Vector3 angles = transform.localEulerAngles;
+       			angles.y = maxHeading;
+       			transform.localEulerAngles = angles;
 			}
 			if(PosoRotate < 150)
 			{
-				int j1  = 150;
-				Vector3 v1 = transform.localEulerAngles;
-       			v1.y = j1;
-       			transform.localEulerAngles = v1;
+				int minHeading  = 150;
+				Vector3 angles = transform.localEulerAngles;
+       			angles.y = minHeading;
+       			transform.localEulerAngles = angles;
 			}
 			
 			
@@ -194,18 +194,18 @@ public class PlayerCar_Script : MonoBehaviour {
 			
 			if(PosoRotate > 180)
 			{
-				float o  = transform.localEulerAngles.y - PosoGrigoraNaEpanerxete;
-				Vector3 w = transform.localEulerAngles;
-       			w.y = o;
-       			transform.localEulerAngles = w;
+				float easedHeading  = transform.localEulerAngles.y - PosoGrigoraNaEpanerxete;
+				Vector3 angles = transform.localEulerAngles;
+       			angles.y = easedHeading;
+       			transform.localEulerAngles = angles;
 			}
 			
 			if(PosoRotate < 180)
 			{
-				float o1  = transform.localEulerAngles.y + PosoGrigoraNaEpanerxete;
-				Vector3 w1 = transform.localEulerAngles;
-       			w1.y = o1;
-       			transform.localEulerAngles = w1;
+				float easedHeading  = transform.localEulerAngles.y + PosoGrigoraNaEpanerxete;
+				Vector3 angles = transform.localEulerAngles;
+       			angles.y = easedHeading;
+       			transform.localEulerAngles = angles;
 			}
 	}
 	
