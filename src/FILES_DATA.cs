@@ -9,7 +9,6 @@
  */
 using System;
 using System.IO;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -43,7 +42,7 @@ public class FILES_DATA : MonoBehaviour
 	/// </summary>
 	public static void ResetFile()
 	{
-		string path = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "/"), FILES_DATA.fileName);
+		string path = Application.persistentDataPath + "/" + FILES_DATA.fileName;
 		File.Delete(path);
 		StreamWriter streamWriter = File.CreateText(path);
 		// Line order is the array index, so the values at positions 6 to 17 are the same numbers
@@ -128,7 +127,7 @@ public class FILES_DATA : MonoBehaviour
 	/// </summary>
 	public static void CreateFile()
 	{
-		string path = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "/"), FILES_DATA.fileName);
+		string path = Application.persistentDataPath + "/" + FILES_DATA.fileName;
 		if (File.Exists(path))
 		{
 			return;
@@ -212,7 +211,7 @@ public class FILES_DATA : MonoBehaviour
 	/// </summary>
 	public static void SaveFile()
 	{
-		string path = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "/"), FILES_DATA.fileName);
+		string path = Application.persistentDataPath + "/" + FILES_DATA.fileName;
 		File.Delete(path);
 		StreamWriter streamWriter = File.CreateText(path);
 		// The count of 70 must equal the number of default lines, because ReadFile restores
@@ -285,23 +284,20 @@ public class FILES_DATA : MonoBehaviour
 	/// </summary>
 	public static void ReadFile()
 	{
-		string text2 = string.Empty;
-		string path = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "/"), FILES_DATA.fileName);
+		string path = Application.persistentDataPath + "/" + FILES_DATA.fileName;
 		FILES_DATA.SaveTestText = path;
 		if (File.Exists(path))
 		{
 			using StreamReader streamReader = new StreamReader(path);
-			string text6 = streamReader.ReadLine();
-			int num = 0;
-			while (text6 != null)
+			string line = streamReader.ReadLine();
+			int index = 0;
+			while (line != null)
 			{
-				text2 = text6;
 				// Every line must hold integer text, which the writers in this class always
 				// produce.
-				int num3 = int.Parse(text2);
-				PlayerCar_SUBARU.FilesDataDim[num] = num3;
-				text6 = streamReader.ReadLine();
-				num++;
+				PlayerCar_SUBARU.FilesDataDim[index] = int.Parse(line);
+				line = streamReader.ReadLine();
+				index++;
 			}
 			streamReader.Close();
 		}

@@ -3,7 +3,6 @@
  * otherwise, checking every frame.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

@@ -3,7 +3,6 @@
  * stops emission and sets the emitter's maxEnergy to 0.6.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

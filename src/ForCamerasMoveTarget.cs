@@ -3,7 +3,6 @@
  * each frame.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]

@@ -4,7 +4,6 @@
  * weighted by 9 and keys by 0.5.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
