@@ -517,7 +517,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		FindXomaClone = UnityEngine.GameObject.FindGameObjectsWithTag("XomaClone");
-		PosaFindXomaClone = (int)FindXomaClone.Length;
+		PosaFindXomaClone = FindXomaClone.Length;
 
 		if (JSelectMenu.AllLevelUnLockAndMoneyButton != 1 && JSelectMenu.PistaSelect == 0)
 		{
@@ -828,8 +828,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 			else RealRightWheelrpm = 0;
 			
 			EngineRPM = (FrontLeftWheelrpm + FrontRightWheelrpm + RealLeftWheelrpm + RealRightWheelrpm) / 4 * GearRatio[CurrentGear];
-			float volume;
-			volume = CarAudio.volume;
+			float volume = CarAudio.volume;
 			
 			if (volume > 0.1f)
 			CarAudio.volume = volume - 0.005f;
@@ -1408,25 +1407,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 				this.GenikoAudio.Stop();
 				this.RodesHitAudio.Stop();
 				this.CarVolume = 0;
-				string record;
-				string recordMinutes;
-				string recordSeconds;
-				string recordHundredths;
-				int firstTime;
-				int secondTime;
-				int thirdTime;
-				string lapDigits;
-				int lapValue;
-				record = string.Empty;
-				recordMinutes = string.Empty;
-				recordSeconds = string.Empty;
-				recordHundredths = string.Empty;
-				firstTime = 0;
-				secondTime = 0;
-				thirdTime = 0;
-				lapDigits = string.Empty;
-				lapValue = 0;
-				lapDigits = this.iMinutes.ToString();
+				string lapDigits = this.iMinutes.ToString();
 				
 				if (this.iSeconds < 10)
 				{
@@ -1446,25 +1427,25 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 					lapDigits = lapDigits + this.iHundredths.ToString();
 				}
 				
-				lapValue = System.Convert.ToInt32(lapDigits);
-				record = (string)Recors1[(int)(JSelectMenu.PistaSelect - 1)];
-				recordMinutes = record.Substring(0, 2);
-				recordSeconds = record.Substring(3, 2);
-				recordHundredths = record.Substring(6, 2);
+				int lapValue = System.Convert.ToInt32(lapDigits);
+				string record = (string)Recors1[(int)(JSelectMenu.PistaSelect - 1)];
+				string recordMinutes = record.Substring(0, 2);
+				string recordSeconds = record.Substring(3, 2);
+				string recordHundredths = record.Substring(6, 2);
 				record = recordMinutes + recordSeconds + recordHundredths;
-				firstTime = System.Convert.ToInt32(record);
+				int firstTime = System.Convert.ToInt32(record);
 				record = (string)Recors2[(int)(JSelectMenu.PistaSelect - 1)];
 				recordMinutes = record.Substring(0, 2);
 				recordSeconds = record.Substring(3, 2);
 				recordHundredths = record.Substring(6, 2);
 				record = recordMinutes + recordSeconds + recordHundredths;
-				secondTime = System.Convert.ToInt32(record);
+				int secondTime = System.Convert.ToInt32(record);
 				record = (string)Recors3[(int)(JSelectMenu.PistaSelect - 1)];
 				recordMinutes = record.Substring(0, 2);
 				recordSeconds = record.Substring(3, 2);
 				recordHundredths = record.Substring(6, 2);
 				record = recordMinutes + recordSeconds + recordHundredths;
-				thirdTime = System.Convert.ToInt32(record);
+				int thirdTime = System.Convert.ToInt32(record);
 				
 				if (WhatPoint != 99)
 				{
@@ -1613,10 +1594,8 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 		
 		this.Prosorina_GlistreiMprosta = this.GlistreiMprosta;
 		this.Prosorina_GlistreiPlai = this.GlistreiPlai;
-		float hitVolume;
-		hitVolume = this.CarVolume / 2f;
+		float hitVolume = this.CarVolume / 2f;
 		float suspensionLimit;
-		suspensionLimit = 0f;
 		
 		if (this.PosoUpgradeSuspension >= 10)
 		suspensionLimit = 12200 + (this.PosoUpgradeSuspension * 250) + 4000;
@@ -2043,8 +2022,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 			this.RealRightWheel.motorTorque = 0;
 		}
 
-		float sidewaysGrip;
-		sidewaysGrip = 1.4f - ((UnityEngine.Mathf.Abs(TURN) + (RigidbodyVelocityMagnitude / 40)) / 5);
+		float sidewaysGrip = 1.4f - ((UnityEngine.Mathf.Abs(TURN) + (RigidbodyVelocityMagnitude / 40)) / 5);
 		
 		if (this.FrontLeftWheel != null && this.FrontRightWheel != null)
 		this.transform.RotateAround(this.transform.TransformPoint((this.FrontLeftWheel.transform.localPosition + this.FrontRightWheel.transform.localPosition) * 0.5f), this.transform.up, this.TURN * 2 * UnityEngine.Time.deltaTime);
@@ -2060,8 +2038,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 		else if (this.SkidAudio.isPlaying == true)
 		this.SkidAudio.Stop();
 		
-		float skidFactor;
-		skidFactor = 1 - ((SkidMetritis / 3) / 20);
+		float skidFactor = 1 - ((SkidMetritis / 3) / 20);
 		
 		if (this.FrontLeftWheel != null)
 		{
@@ -2246,8 +2223,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 		
 		if (EngineRPM >= this.MaxEngineRPM)
 		{
-			int appropriateGear;
-			appropriateGear = CurrentGear;
+			int appropriateGear = CurrentGear;
 			
 			for (int gear = 0; gear < this.GearRatio.Length; gear++)
 			{
@@ -2266,8 +2242,7 @@ public class PlayerCar_SUBARU : UnityEngine.MonoBehaviour
 		
 		if (EngineRPM <= this.MinEngineRPM)
 		{
-			int lowerGear;
-			lowerGear = CurrentGear;
+			int lowerGear = CurrentGear;
 			
 			for (int gear = (this.GearRatio.Length - 1); gear >= 0; gear--)
 			{
