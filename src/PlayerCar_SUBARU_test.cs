@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class PlayerCar_SUBARU_test : MonoBehaviour
@@ -463,7 +462,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 NitroPosaExo--;
             }
         }
-        if (NitroPosaExo > 0 && !(NitroTime < 2) && System.Convert.ToBoolean(SuspensionBreak == 0))
+        if (NitroPosaExo > 0 && !(NitroTime < 2) && SuspensionBreak == 0)
         {
             GUI.color = Color.blue;
             GUI.Label(new Rect(Screen.width / 99, Screen.height / 1.6f, Screen.width / 2, Screen.height / 8), NitroPosaExo + " ");
@@ -479,7 +478,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             posoGornAno = 5;
         }
         GUI.Label(new Rect(0 - Screen.width / 50, Screen.height / 5.2f, Screen.width / 2, Screen.height / 8), SuspensionTisEkatoTexture);
-        if (System.Convert.ToBoolean(SuspensionTisEkatoInt <= 15))
+        if (SuspensionTisEkatoInt <= 15)
         {
             GUI.color = Color.green;
         }
@@ -501,7 +500,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         }
         GUI.Label(new Rect(Screen.width / 15, Screen.height / 4.5f, Screen.width / 2, Screen.height / 8), SuspensionTisEkatoInt + "%");
         GUI.color = Color.white;
-        if (System.Convert.ToBoolean(SuspensionBreak == 1 && !(PosoUpgradeSuspension >= 10)))
+        if (SuspensionBreak == 1 && !(PosoUpgradeSuspension >= 10))
         {
             GUI.Box(new Rect(Screen.width / 10, Screen.height / 3.5f, Screen.width / 1.228f, Screen.height / 2.6f),
                 " Suspension Broken \n \n IMPORTANT: \n ");
@@ -593,7 +592,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 }
             }
             WheelFrictionCurve pausedCurve;
-            if (System.Convert.ToBoolean(FrontLeftWheel != null))
+            if (FrontLeftWheel != null)
             {
                 pausedCurve = FrontLeftWheel.forwardFriction;
                 pausedCurve.stiffness = Vstiffness * 16;
@@ -602,7 +601,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 pausedCurve.stiffness = Vstiffness * 16;
                 FrontLeftWheel.sidewaysFriction = pausedCurve;
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null))
+            if (FrontRightWheel != null)
             {
                 pausedCurve = FrontRightWheel.forwardFriction;
                 pausedCurve.stiffness = Vstiffness * 16;
@@ -611,7 +610,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 pausedCurve.stiffness = Vstiffness * 16;
                 FrontRightWheel.sidewaysFriction = pausedCurve;
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null))
+            if (RealLeftWheel != null)
             {
                 pausedCurve = RealLeftWheel.forwardFriction;
                 pausedCurve.stiffness = Vstiffness * 16;
@@ -620,7 +619,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 pausedCurve.stiffness = Vstiffness * 16;
                 RealLeftWheel.sidewaysFriction = pausedCurve;
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null))
+            if (RealRightWheel != null)
             {
                 pausedCurve = RealRightWheel.forwardFriction;
                 pausedCurve.stiffness = Vstiffness * 16;
@@ -644,19 +643,19 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 Point2 = 0;
                 Point3 = 0;
                 Point4 = 0;
-                if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                if (FrontLeftWheel != null)
                 {
                     FrontLeftWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(FrontRightWheel != null))
+                if (FrontRightWheel != null)
                 {
                     FrontRightWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(RealLeftWheel != null))
+                if (RealLeftWheel != null)
                 {
                     RealLeftWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(RealRightWheel != null))
+                if (RealRightWheel != null)
                 {
                     RealRightWheel.brakeTorque = 0;
                 }
@@ -672,19 +671,19 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 Point2 = 0;
                 Point3 = 0;
                 Point4 = 0;
-                if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                if (FrontLeftWheel != null)
                 {
                     FrontLeftWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(FrontRightWheel != null))
+                if (FrontRightWheel != null)
                 {
                     FrontRightWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(RealLeftWheel != null))
+                if (RealLeftWheel != null)
                 {
                     RealLeftWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(RealRightWheel != null))
+                if (RealRightWheel != null)
                 {
                     RealRightWheel.brakeTorque = 0;
                 }
@@ -720,7 +719,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 GUI.Label(new Rect(Screen.width / 5.3f, Screen.height / 3.3f, Screen.width / 5.5f, Screen.height / 5.2f),
                     YouWin3osTexture);
             }
-            if (System.Convert.ToBoolean(WhatPoint != 99))
+            if (WhatPoint != 99)
             {
                 if (!(YouWinLost <= 2.2f))
                 {
@@ -738,19 +737,19 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     Point2 = 0;
                     Point3 = 0;
                     Point4 = 0;
-                    if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                    if (FrontLeftWheel != null)
                     {
                         FrontLeftWheel.brakeTorque = 0;
                     }
-                    if (System.Convert.ToBoolean(FrontRightWheel != null))
+                    if (FrontRightWheel != null)
                     {
                         FrontRightWheel.brakeTorque = 0;
                     }
-                    if (System.Convert.ToBoolean(RealLeftWheel != null))
+                    if (RealLeftWheel != null)
                     {
                         RealLeftWheel.brakeTorque = 0;
                     }
-                    if (System.Convert.ToBoolean(RealRightWheel != null))
+                    if (RealRightWheel != null)
                     {
                         RealRightWheel.brakeTorque = 0;
                     }
@@ -1036,8 +1035,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         FrontRightWheel.suspensionDistance = 0.5f;
         RealLeftWheel.suspensionDistance = 0.5f;
         RealRightWheel.suspensionDistance = 0.5f;
-        JointSpring suspension;
-        suspension = FrontLeftWheel.suspensionSpring;
+        JointSpring suspension = FrontLeftWheel.suspensionSpring;
         suspension.spring = 22;
         FrontLeftWheel.suspensionSpring = suspension;
         suspension = FrontRightWheel.suspensionSpring;
@@ -1076,8 +1074,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
 
         GlistreiMprosta = 1f;
         GlistreiPlai = 1f;
-        WheelFrictionCurve frictionCurve;
-        frictionCurve = FrontLeftWheel.forwardFriction;
+        WheelFrictionCurve frictionCurve = FrontLeftWheel.forwardFriction;
         frictionCurve.extremumSlip = VextremumSlip;
         FrontLeftWheel.forwardFriction = frictionCurve;
         frictionCurve = FrontLeftWheel.forwardFriction;
@@ -1217,9 +1214,8 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
     public virtual void SetupCenterOfMass()
     {
         GetComponent<Rigidbody>().AddForce(Vector3.up * -205);
-        var centerOfMassY = -1.5f;
         var centerOfMass = GetComponent<Rigidbody>().centerOfMass;
-        centerOfMass.y = centerOfMassY;
+        centerOfMass.y = -1.5f;
         GetComponent<Rigidbody>().centerOfMass = centerOfMass;
     }
 
@@ -1246,18 +1242,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 GenikoAudio.Stop();
                 RodesHitAudio.Stop();
                 CarVolume = 0;
-                var time1 = string.Empty;
-                var time2 = string.Empty;
-                var time3 = string.Empty;
-                var min1 = string.Empty;
-                var sec1 = string.Empty;
-                var mls1 = string.Empty;
-                var numcount = 0;
-                var numcount1 = 0;
-                var numcount2 = 0;
-                var LapTimechange = string.Empty;
-                var singlerace = 0;
-                LapTimechange = iMinutes.ToString();
+                var LapTimechange = iMinutes.ToString();
                 if (iSeconds < 10)
                 {
                     LapTimechange = LapTimechange + "0" + iSeconds;
@@ -1274,25 +1259,25 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 {
                     LapTimechange = LapTimechange + iHundredths;
                 }
-                singlerace = int.Parse(LapTimechange);
-                time1 = Recors1[(int)(JSelectMenu.PistaSelect - 1)].ToString();
-                min1 = time1.Substring(0, 2);
-                sec1 = time1.Substring(3, 2);
-                mls1 = time1.Substring(6, 2);
+                var singlerace = int.Parse(LapTimechange);
+                var time1 = Recors1[(int)(JSelectMenu.PistaSelect - 1)].ToString();
+                var min1 = time1.Substring(0, 2);
+                var sec1 = time1.Substring(3, 2);
+                var mls1 = time1.Substring(6, 2);
                 time1 = min1 + sec1 + mls1;
-                numcount = int.Parse(time1);
-                time2 = Recors2[(int)(JSelectMenu.PistaSelect - 1)].ToString();
+                var numcount = int.Parse(time1);
+                var time2 = Recors2[(int)(JSelectMenu.PistaSelect - 1)].ToString();
                 min1 = time2.Substring(0, 2);
                 sec1 = time2.Substring(3, 2);
                 mls1 = time2.Substring(6, 2);
                 time2 = min1 + sec1 + mls1;
-                numcount1 = int.Parse(time2);
-                time3 = Recors3[(int)(JSelectMenu.PistaSelect - 1)].ToString();
+                var numcount1 = int.Parse(time2);
+                var time3 = Recors3[(int)(JSelectMenu.PistaSelect - 1)].ToString();
                 min1 = time3.Substring(0, 2);
                 sec1 = time3.Substring(3, 2);
                 mls1 = time3.Substring(6, 2);
                 time3 = min1 + sec1 + mls1;
-                numcount2 = int.Parse(time3);
+                var numcount2 = int.Parse(time3);
                 if (WhatPoint != 99)
                 {
                     if (singlerace < numcount)
@@ -1383,19 +1368,19 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                         WhatPoint = 99;
                     }
                 }
-                if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                if (FrontLeftWheel != null)
                 {
                     FrontLeftWheel.brakeTorque = 2150;
                 }
-                if (System.Convert.ToBoolean(FrontRightWheel != null))
+                if (FrontRightWheel != null)
                 {
                     FrontRightWheel.brakeTorque = 2215;
                 }
-                if (System.Convert.ToBoolean(RealLeftWheel != null))
+                if (RealLeftWheel != null)
                 {
                     RealLeftWheel.brakeTorque = 2140;
                 }
-                if (System.Convert.ToBoolean(RealRightWheel != null))
+                if (RealRightWheel != null)
                 {
                     RealRightWheel.brakeTorque = 2140;
                 }
@@ -1553,7 +1538,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 SuspensionBreak = 1;
             }
         }
-        if (System.Convert.ToBoolean(FrontLeftWheel != null))
+        if (FrontLeftWheel != null)
         {
             FrontLeftWheelrpm = FrontLeftWheel.rpm;
         }
@@ -1561,7 +1546,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         {
             FrontLeftWheelrpm = 0;
         }
-        if (System.Convert.ToBoolean(FrontRightWheel != null))
+        if (FrontRightWheel != null)
         {
             FrontRightWheelrpm = FrontRightWheel.rpm;
         }
@@ -1569,7 +1554,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         {
             FrontRightWheelrpm = 0;
         }
-        if (System.Convert.ToBoolean(RealLeftWheel != null))
+        if (RealLeftWheel != null)
         {
             RealLeftWheelrpm = RealLeftWheel.rpm;
         }
@@ -1577,7 +1562,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         {
             RealLeftWheelrpm = 0;
         }
-        if (System.Convert.ToBoolean(RealRightWheel != null))
+        if (RealRightWheel != null)
         {
             RealRightWheelrpm = RealRightWheel.rpm;
         }
@@ -1644,8 +1629,8 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             }
             CarAudio.pitch = Mathf.Abs(GkaziSound / 2.2f) + 0.6f + ProsthetoSound + NitroSound;
         }
-        if (System.Convert.ToBoolean(FrontLeftWheel != null) && System.Convert.ToBoolean(FrontRightWheel != null) &&
-            System.Convert.ToBoolean(RealLeftWheel != null) && System.Convert.ToBoolean(RealRightWheel != null))
+        if (FrontLeftWheel != null && FrontRightWheel != null &&
+            RealLeftWheel != null && RealRightWheel != null)
         {
         }
         else
@@ -1668,8 +1653,8 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             }
         }
         if (UP == 1 && !(GkaziSound >= 0.8f) && Go321Int <= 0 && !(EngineRPM <= 0) &&
-            System.Convert.ToBoolean(FrontLeftWheel != null) && System.Convert.ToBoolean(FrontRightWheel != null) &&
-            System.Convert.ToBoolean(RealLeftWheel != null) && System.Convert.ToBoolean(RealRightWheel != null))
+            FrontLeftWheel != null && FrontRightWheel != null &&
+            RealLeftWheel != null && RealRightWheel != null)
         {
             GkaziSound += 0.015f;
         }
@@ -1678,8 +1663,8 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             GkaziSound -= 0.02f;
         }
         if (DOWN == 1 && !(GkaziSound <= -0.6f) && Go321Int <= 0 && !(EngineRPM >= 0) &&
-            System.Convert.ToBoolean(FrontLeftWheel != null) && System.Convert.ToBoolean(FrontRightWheel != null) &&
-            System.Convert.ToBoolean(RealLeftWheel != null) && System.Convert.ToBoolean(RealRightWheel != null))
+            FrontLeftWheel != null && FrontRightWheel != null &&
+            RealLeftWheel != null && RealRightWheel != null)
         {
             GkaziSound -= 0.01f;
         }
@@ -1711,19 +1696,19 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         if (!(Speed >= MaxSpeed) && !(GetGkazi <= 0))
         {
             throttle = Prosorina_EngineTorque / GearRatio[CurrentGear] * GetGkazi;
-            if (System.Convert.ToBoolean(FrontLeftWheel != null))
+            if (FrontLeftWheel != null)
             {
                 FrontLeftWheel.brakeTorque = 0;
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null))
+            if (FrontRightWheel != null)
             {
                 FrontRightWheel.brakeTorque = 0;
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null))
+            if (RealLeftWheel != null)
             {
                 RealLeftWheel.brakeTorque = 0;
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null))
+            if (RealRightWheel != null)
             {
                 RealRightWheel.brakeTorque = 0;
             }
@@ -1732,38 +1717,38 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         {
             if (!(FrontLeftWheelrpm <= 0))
             {
-                if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                if (FrontLeftWheel != null)
                 {
                     FrontLeftWheel.brakeTorque = 950;
                 }
-                if (System.Convert.ToBoolean(FrontRightWheel != null))
+                if (FrontRightWheel != null)
                 {
                     FrontRightWheel.brakeTorque = 950;
                 }
-                if (System.Convert.ToBoolean(RealLeftWheel != null))
+                if (RealLeftWheel != null)
                 {
                     RealLeftWheel.brakeTorque = 970;
                 }
-                if (System.Convert.ToBoolean(RealRightWheel != null))
+                if (RealRightWheel != null)
                 {
                     RealRightWheel.brakeTorque = 970;
                 }
             }
             else if (!(FrontLeftWheelrpm > 0))
             {
-                if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                if (FrontLeftWheel != null)
                 {
                     FrontLeftWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(FrontRightWheel != null))
+                if (FrontRightWheel != null)
                 {
                     FrontRightWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(RealLeftWheel != null))
+                if (RealLeftWheel != null)
                 {
                     RealLeftWheel.brakeTorque = 0;
                 }
-                if (System.Convert.ToBoolean(RealRightWheel != null))
+                if (RealRightWheel != null)
                 {
                     RealRightWheel.brakeTorque = 0;
                 }
@@ -1780,38 +1765,38 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         else
         {
             throttle = 0;
-            if (System.Convert.ToBoolean(FrontLeftWheel != null))
+            if (FrontLeftWheel != null)
             {
                 FrontLeftWheel.brakeTorque = 0;
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null))
+            if (FrontRightWheel != null)
             {
                 FrontRightWheel.brakeTorque = 0;
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null))
+            if (RealLeftWheel != null)
             {
                 RealLeftWheel.brakeTorque = 0;
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null))
+            if (RealRightWheel != null)
             {
                 RealRightWheel.brakeTorque = 0;
             }
         }
         if (!(GetGkazi < 0) && !(GetGkazi > 0.2f) && !(FrontLeftWheelrpm <= 0) && !(FrontLeftWheelrpm <= 50))
         {
-            if (System.Convert.ToBoolean(FrontLeftWheel != null))
+            if (FrontLeftWheel != null)
             {
                 FrontLeftWheel.brakeTorque = 90;
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null))
+            if (FrontRightWheel != null)
             {
                 FrontRightWheel.brakeTorque = 90;
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null))
+            if (RealLeftWheel != null)
             {
                 RealLeftWheel.brakeTorque = 90;
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null))
+            if (RealRightWheel != null)
             {
                 RealRightWheel.brakeTorque = 90;
             }
@@ -1822,7 +1807,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             {
                 throttle = -150;
             }
-            if (System.Convert.ToBoolean(FrontLeftWheel != null))
+            if (FrontLeftWheel != null)
             {
                 if (!(FrontLeftWheel.rpm >= 650))
                 {
@@ -1834,7 +1819,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     FrontLeftWheel.brakeTorque = 20;
                 }
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null))
+            if (FrontRightWheel != null)
             {
                 if (!(FrontRightWheel.rpm >= 650))
                 {
@@ -1846,7 +1831,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     FrontRightWheel.brakeTorque = 20;
                 }
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null))
+            if (RealLeftWheel != null)
             {
                 if (!(RealLeftWheel.rpm >= 650))
                 {
@@ -1858,7 +1843,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                     RealLeftWheel.brakeTorque = 20;
                 }
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null))
+            if (RealRightWheel != null)
             {
                 if (!(RealRightWheel.rpm >= 650))
                 {
@@ -1872,62 +1857,62 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             }
             if (Go321Int > 0)
             {
-                if (System.Convert.ToBoolean(FrontLeftWheel != null))
+                if (FrontLeftWheel != null)
                 {
                     FrontLeftWheel.brakeTorque = 2550;
                 }
-                if (System.Convert.ToBoolean(FrontRightWheel != null))
+                if (FrontRightWheel != null)
                 {
                     FrontRightWheel.brakeTorque = 2550;
                 }
-                if (System.Convert.ToBoolean(RealLeftWheel != null))
+                if (RealLeftWheel != null)
                 {
                     RealLeftWheel.brakeTorque = 2550;
                 }
-                if (System.Convert.ToBoolean(RealRightWheel != null))
+                if (RealRightWheel != null)
                 {
                     RealRightWheel.brakeTorque = 2550;
                 }
             }
             Prosorina_EngineTorque = EngineTorque;
-            if (System.Convert.ToBoolean(FrontLeftWheel != null) && !(FrontLeftWheel.rpm <= -100) && !(GetGkazi > 0))
+            if (FrontLeftWheel != null && !(FrontLeftWheel.rpm <= -100) && !(GetGkazi > 0))
             {
                 FrontLeftWheel.motorTorque = throttle;
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null) && !(FrontRightWheel.rpm <= -100) && !(GetGkazi > 0))
+            if (FrontRightWheel != null && !(FrontRightWheel.rpm <= -100) && !(GetGkazi > 0))
             {
                 FrontRightWheel.motorTorque = throttle;
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null) && !(RealLeftWheel.rpm <= -100) && !(GetGkazi > 0))
+            if (RealLeftWheel != null && !(RealLeftWheel.rpm <= -100) && !(GetGkazi > 0))
             {
                 RealLeftWheel.motorTorque = throttle;
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null) && !(RealRightWheel.rpm <= -100) && !(GetGkazi > 0))
+            if (RealRightWheel != null && !(RealRightWheel.rpm <= -100) && !(GetGkazi > 0))
             {
                 RealRightWheel.motorTorque = throttle;
             }
         }
         else
         {
-            if (System.Convert.ToBoolean(FrontLeftWheel != null))
+            if (FrontLeftWheel != null)
             {
                 FrontLeftWheel.motorTorque = 0;
             }
-            if (System.Convert.ToBoolean(FrontRightWheel != null))
+            if (FrontRightWheel != null)
             {
                 FrontRightWheel.motorTorque = 0;
             }
-            if (System.Convert.ToBoolean(RealLeftWheel != null))
+            if (RealLeftWheel != null)
             {
                 RealLeftWheel.motorTorque = 0;
             }
-            if (System.Convert.ToBoolean(RealRightWheel != null))
+            if (RealRightWheel != null)
             {
                 RealRightWheel.motorTorque = 0;
             }
         }
         WheelFrictionCurve wheelCurve;
-        if (System.Convert.ToBoolean(FrontLeftWheel != null))
+        if (FrontLeftWheel != null)
         {
             wheelCurve = FrontLeftWheel.forwardFriction;
             wheelCurve.stiffness = Vstiffness * (1.5f + PosoUpgradeWheels / 20);
@@ -1936,7 +1921,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             wheelCurve.stiffness = Vstiffness;
             FrontLeftWheel.sidewaysFriction = wheelCurve;
         }
-        if (System.Convert.ToBoolean(FrontRightWheel != null))
+        if (FrontRightWheel != null)
         {
             wheelCurve = FrontRightWheel.forwardFriction;
             wheelCurve.stiffness = Vstiffness * (1.5f + PosoUpgradeWheels / 20);
@@ -1945,7 +1930,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             wheelCurve.stiffness = Vstiffness;
             FrontRightWheel.sidewaysFriction = wheelCurve;
         }
-        if (System.Convert.ToBoolean(RealLeftWheel != null))
+        if (RealLeftWheel != null)
         {
             wheelCurve = RealLeftWheel.forwardFriction;
             wheelCurve.stiffness = Vstiffness * (1.5f + PosoUpgradeWheels / 20);
@@ -1954,7 +1939,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             wheelCurve.stiffness = Vstiffness;
             RealLeftWheel.sidewaysFriction = wheelCurve;
         }
-        if (System.Convert.ToBoolean(RealRightWheel != null))
+        if (RealRightWheel != null)
         {
             wheelCurve = RealRightWheel.forwardFriction;
             wheelCurve.stiffness = Vstiffness * (1.5f + PosoUpgradeWheels / 20);
@@ -1968,7 +1953,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
 
     public virtual void CheckRodesGround()
     {
-        if (System.Convert.ToBoolean(FrontLeftWheel != null))
+        if (FrontLeftWheel != null)
         {
             if (FrontLeftWheel.GetGroundHit(out hit))
             {
@@ -1979,7 +1964,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 FLhit = 0;
             }
         }
-        if (System.Convert.ToBoolean(FrontRightWheel != null))
+        if (FrontRightWheel != null)
         {
             if (FrontRightWheel.GetGroundHit(out hit))
             {
@@ -1990,7 +1975,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 FRhit = 0;
             }
         }
-        if (System.Convert.ToBoolean(RealLeftWheel != null))
+        if (RealLeftWheel != null)
         {
             if (RealLeftWheel.GetGroundHit(out hit))
             {
@@ -2001,7 +1986,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
                 RLhit = 0;
             }
         }
-        if (System.Convert.ToBoolean(RealRightWheel != null))
+        if (RealRightWheel != null)
         {
             if (RealRightWheel.GetGroundHit(out hit))
             {
@@ -2016,7 +2001,7 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
 
     public virtual void CheckPliktra()
     {
-        if (!System.Convert.ToBoolean(Input.GetAxis("Vertical") == 0 && Input.GetAxis("Horizontal") == 0))
+        if (!(Input.GetAxis("Vertical") == 0 && Input.GetAxis("Horizontal") == 0))
         {
             if (Input.GetKey("left"))
             {
@@ -2067,8 +2052,8 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         {
             FastTurn = 0.45f;
         }
-        if (System.Convert.ToBoolean(LEFT == 1 && !(TURN <= -1f) && FrontLeftWheel != null && FrontRightWheel != null &&
-                                     RealLeftWheel != null && RealRightWheel != null))
+        if (LEFT == 1 && !(TURN <= -1f) && FrontLeftWheel != null && FrontRightWheel != null &&
+                                     RealLeftWheel != null && RealRightWheel != null)
         {
             TURN -= Time.deltaTime * 2;
         }
@@ -2076,8 +2061,8 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
         {
             TURN += 0.2f;
         }
-        if (System.Convert.ToBoolean(RIGHT == 1 && !(TURN >= 1f) && FrontLeftWheel != null && FrontRightWheel != null &&
-                                     RealLeftWheel != null && RealRightWheel != null))
+        if (RIGHT == 1 && !(TURN >= 1f) && FrontLeftWheel != null && FrontRightWheel != null &&
+                                     RealLeftWheel != null && RealRightWheel != null)
         {
             TURN += Time.deltaTime * 2;
         }
@@ -2095,11 +2080,11 @@ public class PlayerCar_SUBARU_test : MonoBehaviour
             HowTurn = 4f;
         }
         HowTurn = 10 - (RigidbodyVelocityMagnitude / 8);
-        if (System.Convert.ToBoolean(FrontLeftWheel != null))
+        if (FrontLeftWheel != null)
         {
             FrontLeftWheel.steerAngle = HowTurn * TURN * 3.8f;
         }
-        if (System.Convert.ToBoolean(FrontRightWheel != null))
+        if (FrontRightWheel != null)
         {
             FrontRightWheel.steerAngle = HowTurn * TURN * 3.8f;
         }
