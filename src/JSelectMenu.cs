@@ -283,8 +283,6 @@ if((RabaGoUp==0)&&(BuyNewCar==0)&&(DoorGoUp==0)&&(IosOrAndroid==1)){if(Screen.wi
 
 
 
-	string ButtonAfisi = string.Empty;	
-            ButtonAfisi = "Start";
 			
 			
 			
@@ -957,7 +955,7 @@ GUI.Label (new Rect (Screen.width/2.25f, Screen.height/3.45f, Screen.width/4f, S
 FILES_DATA.SaveFile();
 			
 		PioJeepExo =(int)PlayerCar_SUBARU.FilesDataDim[2];	
-				PioJeepExoSave = PioJeepExo =(int)PlayerCar_SUBARU.FilesDataDim[2];	
+				PioJeepExoSave = PioJeepExo;	
 	}
 	public virtual void UPGRADE (){
 	
@@ -971,9 +969,7 @@ FILES_DATA.SaveFile();
 		if((RabaY<=0)&&(RabaGoDown==1)){RabaGoUp = 0; RabaGoDown = 0;}
 		
 		
-		float bf;		
-		bf = RabasYpsosSave+RabaY;		
-		Vector3 p = RabaGameObject.transform.position;p.y = bf;RabaGameObject.transform.position = p;
+		Vector3 rabaPosition = RabaGameObject.transform.position;rabaPosition.y = RabasYpsosSave+RabaY;RabaGameObject.transform.position = rabaPosition;
 		
 		
 		
@@ -981,9 +977,7 @@ FILES_DATA.SaveFile();
 		if((DoorY>5.6f)&&(DoorGoUp==1)){CarGo = 2;}
 		
 		
-		float bf2;		
-		bf2 = DoorYpsosSave+DoorY;		
-		Vector3 p2 = DoorMprostaGameObject.transform.position;p2.y = bf2;DoorMprostaGameObject.transform.position = p2;
+		Vector3 doorPosition = DoorMprostaGameObject.transform.position;doorPosition.y = DoorYpsosSave+DoorY;DoorMprostaGameObject.transform.position = doorPosition;
 	
 	
 	
