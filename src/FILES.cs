@@ -240,19 +240,16 @@ public class FILES : MonoBehaviour {
 
 		for (var i =0;i<60 ; i ++){
             
-            string x1 = string.Empty;
-            string x2 = string.Empty;
-            x1 = (string) PlayerCar_SUBARU.Recors1[i];
-            x2 = x1.Substring(0,2);
+            string record = (string) PlayerCar_SUBARU.Recors1[i];
+            string recordPrefix = record.Substring(0,2);
           
-            if (x2=="99") sw.WriteLine(PlayerCar_SUBARU.Recors1[i]+ " "+PlayerCar_SUBARU.Recors2[i]+ " "+PlayerCar_SUBARU.Recors3Ckeck[i]+ " no");
+            if (recordPrefix=="99") sw.WriteLine(PlayerCar_SUBARU.Recors1[i]+ " "+PlayerCar_SUBARU.Recors2[i]+ " "+PlayerCar_SUBARU.Recors3Ckeck[i]+ " no");
 		   else          sw.WriteLine(PlayerCar_SUBARU.Recors1[i]+ " "+PlayerCar_SUBARU.Recors2[i]+ " "+PlayerCar_SUBARU.Recors3[i]+ " "+PlayerCar_SUBARU.OkNoPinakas[i]);
         }
         sw.Close();
 	}
 		static public void ReadFile() {
 
-        string s = string.Empty;
 		string s1 = string.Empty;
         string s2 = string.Empty;
         string s3 = string.Empty;
@@ -275,10 +272,10 @@ public class FILES : MonoBehaviour {
                 s3 = line.Substring(18, 8); // R3
                 s4 = line.Substring(27, 2); // OK NO
 
-                PlayerCar_SUBARU.Recors1[ii] = (object)s1;
-                PlayerCar_SUBARU.Recors2[ii] = (object)s2;
-                PlayerCar_SUBARU.Recors3[ii] = (object)s3;
-                PlayerCar_SUBARU.OkNoPinakas[ii] = (object)s4;
+                PlayerCar_SUBARU.Recors1[ii] = s1;
+                PlayerCar_SUBARU.Recors2[ii] = s2;
+                PlayerCar_SUBARU.Recors3[ii] = s3;
+                PlayerCar_SUBARU.OkNoPinakas[ii] = s4;
 			    
 			    line = sr.ReadLine();
 		    }

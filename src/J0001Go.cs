@@ -34,7 +34,7 @@ public class J0001Go : MonoBehaviour
 	{
 		this.go = 0;
 		this.TisEkatoPrint = 1;
-		((Component)this).audio.Stop();
+		this.audio.Stop();
 		FILES.ReadFile();
 		FILES_DATA.ReadFile();
 		this.Rate = (int)PlayerCar_SUBARU.FilesDataDim[0u];
@@ -42,7 +42,7 @@ public class J0001Go : MonoBehaviour
 
 		if (this.Rate <= 0)
 		{
-			PlayerCar_SUBARU.FilesDataDim[0u] = (byte)2;
+			PlayerCar_SUBARU.FilesDataDim[0u] = 2;
 		}
 		else
 		{
@@ -122,7 +122,7 @@ public class J0001Go : MonoBehaviour
 
 			if (GUI.Button(new Rect(Screen.width / 1.42f, Screen.height / 2f, Screen.width / 5, Screen.height / 9), new GUIContent(this.ButtonLaterTexture)))
 			{
-				PlayerCar_SUBARU.FilesDataDim[0u] = (byte)16;
+				PlayerCar_SUBARU.FilesDataDim[0u] = 16;
 				FILES_DATA.SaveFile();
 				this.Rate = 888;
 			}
@@ -131,16 +131,16 @@ public class J0001Go : MonoBehaviour
 
 			if (GUI.Button(new Rect(Screen.width / 2.55f, Screen.height / 2f, Screen.width / 4.2f, Screen.height / 9), new GUIContent(this.ButtonNoThanksTexture)))
 			{
-				PlayerCar_SUBARU.FilesDataDim[0u] = (byte)120;
+				PlayerCar_SUBARU.FilesDataDim[0u] = 120;
 				FILES_DATA.SaveFile();
 				this.Rate = 888;
 			}
 		}
 
-		GUI.Label(new Rect((float)0, (float)-4, (float)Screen.width, (float)(Screen.height / 8)), this.MenuTexture);
-		GUI.Label(new Rect((float)0, Screen.height / 1.09f, (float)(Screen.width / 1), (float)Screen.height), this.MenuTextureDown);
-		GUI.Label(new Rect((float)(Screen.width / 3), Screen.height / 1.09f, (float)(Screen.width / 1), (float)Screen.height), this.MenuTextureDown);
-		GUI.Label(new Rect(Screen.width / 1.5f, Screen.height / 1.09f, (float)(Screen.width / 1), (float)Screen.height), this.MenuTextureDown);
+		GUI.Label(new Rect(0, -4, Screen.width, Screen.height / 8), this.MenuTexture);
+		GUI.Label(new Rect(0, Screen.height / 1.09f, Screen.width / 1, Screen.height), this.MenuTextureDown);
+		GUI.Label(new Rect(Screen.width / 3, Screen.height / 1.09f, Screen.width / 1, Screen.height), this.MenuTextureDown);
+		GUI.Label(new Rect(Screen.width / 1.5f, Screen.height / 1.09f, Screen.width / 1, Screen.height), this.MenuTextureDown);
 
 		if (this.Rate > 0)
 		{
@@ -148,10 +148,8 @@ public class J0001Go : MonoBehaviour
 			this.LoadingText.text = string.Empty;
 			this.LoadingText.material.color = Color.white;
 
-			string record = string.Empty;
-			string recordPrefix = string.Empty;
-			record = (string)PlayerCar_SUBARU.Recors1[(int)(JSelectMenu.PistaSelect - 1)];
-			recordPrefix = record.Substring(0, 2);
+			string record = (string)PlayerCar_SUBARU.Recors1[(int)(JSelectMenu.PistaSelect - 1)];
+			string recordPrefix = record.Substring(0, 2);
 			this.RecorText1.material.color = Color.white;
 
 			if (recordPrefix == "99")
@@ -178,22 +176,13 @@ public class J0001Go : MonoBehaviour
 
 			this.RecorText3.material.color = Color.white;
 			this.RecorText3.text = string.Format("Beat Time ->  {0:00} to UNLOCK next Stage", PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)]);
-			string firstPlaceTime = string.Empty;
-			string secondPlaceTime = string.Empty;
-			string thirdPlaceTime = string.Empty;
-			string targetTime = string.Empty;
-			string minutesText = string.Empty;
-			string secondsText = string.Empty;
-			string hundredthsText = string.Empty;
-			int seconds = 0;
-			string formattedTime = string.Empty;
-			targetTime = (string)PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)];
-			minutesText = targetTime.Substring(0, 2);
-			secondsText = targetTime.Substring(3, 2);
-			hundredthsText = targetTime.Substring(6, 2);
-			seconds = int.Parse(secondsText);
+			string targetTime = (string)PlayerCar_SUBARU.Recors3[(int)(JSelectMenu.PistaSelect - 1)];
+			string minutesText = targetTime.Substring(0, 2);
+			string secondsText = targetTime.Substring(3, 2);
+			string hundredthsText = targetTime.Substring(6, 2);
+			int seconds = int.Parse(secondsText);
 			seconds -= 0;
-			formattedTime = minutesText;
+			string formattedTime = minutesText;
 
 			if ((seconds < 10))
 			{
@@ -205,7 +194,7 @@ public class J0001Go : MonoBehaviour
 			}
 
 			formattedTime = formattedTime + "." + hundredthsText;
-			thirdPlaceTime = formattedTime;
+			string thirdPlaceTime = formattedTime;
 			seconds = int.Parse(secondsText);
 			seconds -= 2;
 			formattedTime = minutesText;
@@ -220,7 +209,7 @@ public class J0001Go : MonoBehaviour
 			}
 
 			formattedTime = formattedTime + "." + hundredthsText;
-			secondPlaceTime = formattedTime;
+			string secondPlaceTime = formattedTime;
 			seconds = int.Parse(secondsText);
 			seconds -= 4;
 			formattedTime = minutesText;
@@ -235,7 +224,7 @@ public class J0001Go : MonoBehaviour
 			}
 
 			formattedTime = formattedTime + "." + hundredthsText;
-			firstPlaceTime = formattedTime;
+			string firstPlaceTime = formattedTime;
 
 			if ((seconds >= 0))
 			{
@@ -247,7 +236,7 @@ public class J0001Go : MonoBehaviour
 			if ((this.go == 0 && GUI.Button(new Rect(Screen.width / 1.265f, Screen.height / 1.15f, Screen.width / 5, Screen.height / 5), this.ButtonRaceTexture)))
 			{
 				this.go = 1;
-				((Component)this).audio.Play();
+				this.audio.Play();
 			}
 
 			if ((this.go > 0))
@@ -429,9 +418,9 @@ public class J0001Go : MonoBehaviour
 				}
 			}
 
-			if ((this.go == 0 && GUI.Button(new Rect((float)5, Screen.height / 1.15f, Screen.width / 5, Screen.height / 5), this.ButtonCancelTexture)))
+			if ((this.go == 0 && GUI.Button(new Rect(5, Screen.height / 1.15f, Screen.width / 5, Screen.height / 5), this.ButtonCancelTexture)))
 			{
-				((Component)this).audio.Play();
+				this.audio.Play();
 				Application.LoadLevel(8);
 			}
 		}

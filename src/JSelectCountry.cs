@@ -57,9 +57,9 @@ public class JSelectCountry : MonoBehaviour {
 		if(GuiMoveLRmioneteSiga < 0 )
 		if(GuiMoveLR > -50)GuiMoveLR += GuiMoveLRmioneteSiga ;
 		
-		GUI.Label(new Rect((float)0, (float)-4, Screen.width,Screen.height/8),MenuTexture);
+		GUI.Label(new Rect(0, -4, Screen.width,Screen.height/8),MenuTexture);
 		
-			GUI.Label(new Rect((float)0, Screen.height/1.09f, Screen.width/1,Screen.height), MenuTextureDown);
+			GUI.Label(new Rect(0, Screen.height/1.09f, Screen.width/1,Screen.height), MenuTextureDown);
 		
 		GUI.Label(new Rect(Screen.width/3, Screen.height/1.09f, Screen.width/1,Screen.height), MenuTextureDown);
 		GUI.Label(new Rect(Screen.width/1.5f, Screen.height/1.09f, Screen.width/1,Screen.height), MenuTextureDown);
@@ -116,7 +116,7 @@ public class JSelectCountry : MonoBehaviour {
 			}
 		}
 		
-		if(GUI.Button(new Rect((float)5,Screen.height/1.15f, Screen.width/5, Screen.height/5), ButtonBackTexture ))
+		if(GUI.Button(new Rect(5,Screen.height/1.15f, Screen.width/5, Screen.height/5), ButtonBackTexture ))
 		{
 			audio.Play();
 			Application.LoadLevel(0) ;

@@ -94,7 +94,7 @@ public class JSelectInfoBack : MonoBehaviour {
 		if(GUI.Button(new Rect(5,Screen.height/1.15f, Screen.width/5, Screen.height/5), ButtonBackTexture ))
 		{
 			audio.Play();
-			audio.pitch = (float)1 ;
+			audio.pitch = 1 ;
 			Application.LoadLevel(0) ;
 		}
 

@@ -64,7 +64,7 @@ public class JSelectInfoBackOld : MonoBehaviour {
 		if(GUI.Button(new Rect(5,Screen.height/1.06f, Screen.width/10, Screen.height/20),"Back"))
 		{
 			audio.Play();
-			audio.pitch = (float)1 ;
+			audio.pitch = 1 ;
 			Application.LoadLevel(0) ;
 		}
 

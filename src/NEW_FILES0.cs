@@ -23,7 +23,6 @@ public class NEW_FILES0 : MonoBehaviour {
 	
 	static public void ReadFile() {
 
-        string s = string.Empty;
 		string s1 = string.Empty;
         string s2 = string.Empty;
         string s3 = string.Empty;
@@ -41,9 +40,9 @@ public class NEW_FILES0 : MonoBehaviour {
                 s2 = line.Substring(9,8);
                 s3 = line.Substring(18,8);
 
-                PlayerCar_SUBARU.Recors1[ii] = (object)s1;
-                PlayerCar_SUBARU.Recors2[ii] = (object)s2;
-                PlayerCar_SUBARU.Recors3[ii] = (object)s3;
+                PlayerCar_SUBARU.Recors1[ii] = s1;
+                PlayerCar_SUBARU.Recors2[ii] = s2;
+                PlayerCar_SUBARU.Recors3[ii] = s3;
 
                 line = sr.ReadLine();
 		    }

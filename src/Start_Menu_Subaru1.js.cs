@@ -103,8 +103,7 @@ if( JSelectMenu.PioJeepExo == 1) {
 	  FrontLeftWheel.motorTorque = 0;
 	}
 	if(RealLeftWheel.GetGroundHit (out hit)) {
-      double RealLeftForceTime = 0;
-      RealLeftForceTime = hit.force;
+      double RealLeftForceTime = hit.force;
 	  if(RealLeftForceTime > 100)  {JSelectMenu.PoioCarsHit = 1;}
 } 
 }

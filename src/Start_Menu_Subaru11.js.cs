@@ -26,13 +26,11 @@ if( JSelectMenu.PioJeepExo == 11 || JSelectMenu.PioJeepExo == 300) {
       FrontLeftWheel.motorTorque = JSelectMenu.AllmotorTorque;
     }
 	if(RealLeftWheel.GetGroundHit (out hit)) {
-      double RealLeftForceTime = 0;
-      RealLeftForceTime = hit.force;
+      double RealLeftForceTime = hit.force;
 	  if(RealLeftForceTime > 6*1000)  {JSelectMenu.PoioCarsHit = 11;}
 }
 	if(FrontLeftWheel.GetGroundHit (out hit)) {
-      double FrontLeftForceTime = 0;
-      FrontLeftForceTime = hit.force;
+      double FrontLeftForceTime = hit.force;
 	  if(FrontLeftForceTime > 6*1000)  {JSelectMenu.PoioCarsHit = 11;}
 }
 }

@@ -87,10 +87,8 @@ wheelSlipAmountSideF	= .9f;
 wheelSlipAmountSideR	= .04f;
 stiffnessTest1 		= 9000;
 
-var stiffnessF = 0.0f;
-var stiffnessR = 0.0f;
-stiffnessF= 12.4f;
-stiffnessR= 0.2f;
+var stiffnessF = 12.4f;
+var stiffnessR = 0.2f;
 
 var myStiffness11 = FrontLeftWheel.forwardFriction;
 myStiffness11.extremumSlip = stiffnessFront;
@@ -287,13 +285,11 @@ FrontLeftWheel.motorTorque=0;
 
 
 if ( RealLeftWheel.GetGroundHit( out hit ) ) {
-float hitCaseForce = 0;
-hitCaseForce = hit.force;
+float hitCaseForce = hit.force;
 if(hitCaseForce>6000)JSelectMenu.PoioCarsHit=3;
 }
 if ( FrontLeftWheel.GetGroundHit( out hit ) ) {
-float hitCaseForce = 0;
-hitCaseForce = hit.force;
+float hitCaseForce = hit.force;
 if(hitCaseForce>6000)JSelectMenu.PoioCarsHit=3;
 }
 

@@ -42,13 +42,11 @@ FrontLeftWheel.motorTorque=JSelectMenu.AllmotorTorque;
 
 
 if ( RealLeftWheel.GetGroundHit( out hit ) ) {
-float hitCaseForce = 0;
-hitCaseForce = hit.force;
+float hitCaseForce = hit.force;
 if(hitCaseForce>6000)JSelectMenu.PoioCarsHit=4;
 }
 if ( FrontLeftWheel.GetGroundHit( out hit ) ) {
-float hitCaseForce = 0;
-hitCaseForce = hit.force;
+float hitCaseForce = hit.force;
 if(hitCaseForce>6000)JSelectMenu.PoioCarsHit=4;
 }
 
