@@ -75,181 +75,175 @@ FrontRightWheel.mass =1;
 RealLeftWheel.mass =1;
 RealRightWheel.mass =1;
 
-float stiffnessFront 	= 1;
-float stiffnessRear 	= 50;
-float wheelSlipAmountSideF 	= 2;
-float wheelSlipAmountSideR 	= 25;
+float extremumSlip 	= 1;
+float extremumValue 	= .01f;
+float asymptoteSlip 	= .9f;
+float asymptoteValue 	= .04f;
+float stiffness 	= 9000;
 
-float stiffnessTest1 	= 1;
-stiffnessFront		= 1;
-stiffnessRear		= .01f;
-wheelSlipAmountSideF	= .9f;
-wheelSlipAmountSideR	= .04f;
-stiffnessTest1 		= 9000;
-
-var stiffnessF = 12.4f;
-var stiffnessR = 0.2f;
+var forwardGrip = 12.4f;
+var sidewaysGrip = 0.2f;
 
 var myStiffness11 = FrontLeftWheel.forwardFriction;
-myStiffness11.extremumSlip = stiffnessFront;
+myStiffness11.extremumSlip = extremumSlip;
 FrontLeftWheel.forwardFriction = myStiffness11;
 
 var myStiffness12 = FrontLeftWheel.forwardFriction;
-myStiffness12.extremumValue = stiffnessRear;
+myStiffness12.extremumValue = extremumValue;
 FrontLeftWheel.forwardFriction = myStiffness12;
 
 var myStiffness13 = FrontLeftWheel.forwardFriction;
-myStiffness13.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness13.asymptoteSlip = asymptoteSlip;
 FrontLeftWheel.forwardFriction = myStiffness13;
 
 var myStiffness14 = FrontLeftWheel.forwardFriction;
-myStiffness14.asymptoteValue = wheelSlipAmountSideR;
+myStiffness14.asymptoteValue = asymptoteValue;
 FrontLeftWheel.forwardFriction = myStiffness14;
 
 var myStiffness15 = FrontLeftWheel.forwardFriction;
-myStiffness15.stiffness = stiffnessTest1*stiffnessF;
+myStiffness15.stiffness = stiffness*forwardGrip;
 FrontLeftWheel.forwardFriction = myStiffness15;
 	
 	
 var myStiffness21 = FrontLeftWheel.sidewaysFriction;
-myStiffness21.extremumSlip = stiffnessFront;
+myStiffness21.extremumSlip = extremumSlip;
 FrontLeftWheel.sidewaysFriction = myStiffness21;
 
 var myStiffness22 = FrontLeftWheel.sidewaysFriction;
-myStiffness22.extremumValue = stiffnessRear;
+myStiffness22.extremumValue = extremumValue;
 FrontLeftWheel.sidewaysFriction = myStiffness22;
 
 var myStiffness23 = FrontLeftWheel.sidewaysFriction;
-myStiffness23.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness23.asymptoteSlip = asymptoteSlip;
 FrontLeftWheel.sidewaysFriction = myStiffness23;
 
 var myStiffness24 = FrontLeftWheel.sidewaysFriction;
-myStiffness24.asymptoteValue = wheelSlipAmountSideR;
+myStiffness24.asymptoteValue = asymptoteValue;
 FrontLeftWheel.sidewaysFriction = myStiffness24;
 
 var myStiffness25 = FrontLeftWheel.sidewaysFriction;
-myStiffness25.stiffness = stiffnessTest1*stiffnessR;
+myStiffness25.stiffness = stiffness*sidewaysGrip;
 FrontLeftWheel.sidewaysFriction = myStiffness25;
 
 
 var myStiffness31 = FrontRightWheel.forwardFriction;
-myStiffness31.extremumSlip = stiffnessFront;
+myStiffness31.extremumSlip = extremumSlip;
 FrontRightWheel.forwardFriction = myStiffness31;
 
 var myStiffness32 = FrontRightWheel.forwardFriction;
-myStiffness32.extremumValue = stiffnessRear;
+myStiffness32.extremumValue = extremumValue;
 FrontRightWheel.forwardFriction = myStiffness32;
 
 var myStiffness33 = FrontRightWheel.forwardFriction;
-myStiffness33.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness33.asymptoteSlip = asymptoteSlip;
 FrontRightWheel.forwardFriction = myStiffness33;
 
 var myStiffness34 = FrontRightWheel.forwardFriction;
-myStiffness34.asymptoteValue = wheelSlipAmountSideR;
+myStiffness34.asymptoteValue = asymptoteValue;
 FrontRightWheel.forwardFriction = myStiffness34;
 
 var myStiffness35 = FrontRightWheel.forwardFriction;
-myStiffness35.stiffness = stiffnessTest1*stiffnessF;
+myStiffness35.stiffness = stiffness*forwardGrip;
 FrontRightWheel.forwardFriction = myStiffness35;
 	
 var myStiffness41 = FrontRightWheel.sidewaysFriction;
-myStiffness41.extremumSlip = stiffnessFront;
+myStiffness41.extremumSlip = extremumSlip;
 FrontRightWheel.sidewaysFriction = myStiffness41;
 
 var myStiffness42 = FrontRightWheel.sidewaysFriction;
-myStiffness42.extremumValue = stiffnessRear;
+myStiffness42.extremumValue = extremumValue;
 FrontRightWheel.sidewaysFriction = myStiffness42;
 
 var myStiffness43 = FrontRightWheel.sidewaysFriction;
-myStiffness43.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness43.asymptoteSlip = asymptoteSlip;
 FrontRightWheel.sidewaysFriction = myStiffness43;
 
 var myStiffness44 = FrontRightWheel.sidewaysFriction;
-myStiffness44.asymptoteValue = wheelSlipAmountSideR;
+myStiffness44.asymptoteValue = asymptoteValue;
 FrontRightWheel.sidewaysFriction = myStiffness44;
 
 var myStiffness45 = FrontRightWheel.sidewaysFriction;
-myStiffness45.stiffness = stiffnessTest1*stiffnessR;
+myStiffness45.stiffness = stiffness*sidewaysGrip;
 FrontRightWheel.sidewaysFriction = myStiffness45;
 
 var myStiffness51 = RealLeftWheel.forwardFriction;
-myStiffness51.extremumSlip = stiffnessFront;
+myStiffness51.extremumSlip = extremumSlip;
 RealLeftWheel.forwardFriction = myStiffness51;
 
 var myStiffness52 = RealLeftWheel.forwardFriction;
-myStiffness52.extremumValue = stiffnessRear;
+myStiffness52.extremumValue = extremumValue;
 RealLeftWheel.forwardFriction = myStiffness52;
 
 var myStiffness53 = RealLeftWheel.forwardFriction;
-myStiffness53.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness53.asymptoteSlip = asymptoteSlip;
 RealLeftWheel.forwardFriction = myStiffness53;
 
 var myStiffness54 = RealLeftWheel.forwardFriction;
-myStiffness54.asymptoteValue = wheelSlipAmountSideR;
+myStiffness54.asymptoteValue = asymptoteValue;
 RealLeftWheel.forwardFriction = myStiffness54;
 
 var myStiffness55 = RealLeftWheel.forwardFriction;
-myStiffness55.stiffness = stiffnessTest1*stiffnessF;
+myStiffness55.stiffness = stiffness*forwardGrip;
 RealLeftWheel.forwardFriction = myStiffness55;
 	
 var myStiffness61 = RealLeftWheel.sidewaysFriction;
-myStiffness61.extremumSlip = stiffnessFront;
+myStiffness61.extremumSlip = extremumSlip;
 RealLeftWheel.sidewaysFriction = myStiffness61;
 
 var myStiffness62 = RealLeftWheel.sidewaysFriction;
-myStiffness62.extremumValue = stiffnessRear;
+myStiffness62.extremumValue = extremumValue;
 RealLeftWheel.sidewaysFriction = myStiffness62;
 
 var myStiffness63 = RealLeftWheel.sidewaysFriction;
-myStiffness63.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness63.asymptoteSlip = asymptoteSlip;
 RealLeftWheel.sidewaysFriction = myStiffness63;
 
 var myStiffness64 = RealLeftWheel.sidewaysFriction;
-myStiffness64.asymptoteValue = wheelSlipAmountSideR;
+myStiffness64.asymptoteValue = asymptoteValue;
 RealLeftWheel.sidewaysFriction = myStiffness64;
 
 var myStiffness65 = RealLeftWheel.sidewaysFriction;
-myStiffness65.stiffness = stiffnessTest1*stiffnessR;
+myStiffness65.stiffness = stiffness*sidewaysGrip;
 RealLeftWheel.sidewaysFriction = myStiffness65;
 
 var myStiffness71 = RealRightWheel.forwardFriction;
-myStiffness71.extremumSlip = stiffnessFront;
+myStiffness71.extremumSlip = extremumSlip;
 RealRightWheel.forwardFriction = myStiffness71;
 
 var myStiffness72 = RealRightWheel.forwardFriction;
-myStiffness72.extremumValue = stiffnessRear;
+myStiffness72.extremumValue = extremumValue;
 RealRightWheel.forwardFriction = myStiffness72;
 
 var myStiffness73 = RealRightWheel.forwardFriction;
-myStiffness73.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness73.asymptoteSlip = asymptoteSlip;
 RealRightWheel.forwardFriction = myStiffness73;
 
 var myStiffness74 = RealRightWheel.forwardFriction;
-myStiffness74.asymptoteValue = wheelSlipAmountSideR;
+myStiffness74.asymptoteValue = asymptoteValue;
 RealRightWheel.forwardFriction = myStiffness74;
 
 var myStiffness75 = RealRightWheel.forwardFriction;
-myStiffness75.stiffness = stiffnessTest1*stiffnessF;
+myStiffness75.stiffness = stiffness*forwardGrip;
 RealRightWheel.forwardFriction = myStiffness75;
 	
 var myStiffness81 = RealRightWheel.sidewaysFriction;
-myStiffness81.extremumSlip = stiffnessFront;
+myStiffness81.extremumSlip = extremumSlip;
 RealRightWheel.sidewaysFriction = myStiffness81;
 
 var myStiffness82 = RealRightWheel.sidewaysFriction;
-myStiffness82.extremumValue = stiffnessRear;
+myStiffness82.extremumValue = extremumValue;
 RealRightWheel.sidewaysFriction = myStiffness82;
 
 var myStiffness83 = RealRightWheel.sidewaysFriction;
-myStiffness83.asymptoteSlip = wheelSlipAmountSideF;
+myStiffness83.asymptoteSlip = asymptoteSlip;
 RealRightWheel.sidewaysFriction = myStiffness83;
 
 var myStiffness84 = RealRightWheel.sidewaysFriction;
-myStiffness84.asymptoteValue = wheelSlipAmountSideR;
+myStiffness84.asymptoteValue = asymptoteValue;
 RealRightWheel.sidewaysFriction = myStiffness84;
 
 var myStiffness85 = RealRightWheel.sidewaysFriction;
-myStiffness85.stiffness = stiffnessTest1*stiffnessR;
+myStiffness85.stiffness = stiffness*sidewaysGrip;
 RealRightWheel.sidewaysFriction = myStiffness85;
 }
 
