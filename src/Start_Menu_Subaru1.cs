@@ -102,8 +102,8 @@ if( JSelectMenu.PioJeepExo == 1) {
 	  FrontLeftWheel.motorTorque = 0;
 	}
 	if(RealLeftWheel.GetGroundHit (out hit)) {
-      double RealLeftForceTime = hit.force;
-	  if(RealLeftForceTime > 100)  {JSelectMenu.PoioCarsHit = 1;}
+      double RealLeftForce = hit.force;
+	  if(RealLeftForce > 100)  {JSelectMenu.PoioCarsHit = 1;}
 } 
 }
 rigidbody.centerOfMass = new Vector3(0,-1,0);

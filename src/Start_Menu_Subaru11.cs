@@ -26,12 +26,12 @@ if( JSelectMenu.PioJeepExo == 11 || JSelectMenu.PioJeepExo == 300) {
       FrontLeftWheel.motorTorque = JSelectMenu.AllmotorTorque;
     }
 	if(RealLeftWheel.GetGroundHit (out hit)) {
-      double RealLeftForceTime = hit.force;
-	  if(RealLeftForceTime > 6*1000)  {JSelectMenu.PoioCarsHit = 11;}
+      double RealLeftForce = hit.force;
+	  if(RealLeftForce > 6*1000)  {JSelectMenu.PoioCarsHit = 11;}
 }
 	if(FrontLeftWheel.GetGroundHit (out hit)) {
-      double FrontLeftForceTime = hit.force;
-	  if(FrontLeftForceTime > 6*1000)  {JSelectMenu.PoioCarsHit = 11;}
+      double FrontLeftForce = hit.force;
+	  if(FrontLeftForce > 6*1000)  {JSelectMenu.PoioCarsHit = 11;}
 }
 }
 rigidbody.centerOfMass = new Vector3(0,-1,0);
