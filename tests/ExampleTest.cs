@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Issue 3: the start builds level 0, plays typed commands, and builds the level a script loads.
+// The start builds level 0, plays typed commands, and builds the level a script loads.
 public class ExampleTest : GameTest
 {
 	[Fact]

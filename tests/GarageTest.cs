@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The garage menu, level 0 (jobs M1..M8), played through GarageScene and the frame loop.
+// The garage menu, level 0, played through GarageScene and the frame loop.
 public class GarageTest : GameTest
 {
 	static float[] Data { get { return PlayerCar_SUBARU.FilesDataDim; } }
@@ -38,7 +38,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M1_FirstStartCreatesTheFilesAndOffersCarOne()
+	public void FirstStartCreatesTheFilesAndOffersCarOne()
 	{
 		Start();
 		Assert.True(File.Exists(Path.Combine(DataPath, "data001.txt")));
@@ -51,7 +51,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M2_BuyingACarPaysItsPriceAndSaves()
+	public void BuyingACarPaysItsPriceAndSaves()
 	{
 		Start();
 		BuyShownCar();
@@ -75,7 +75,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M3_NextShowsCarTwoInTheShowroom()
+	public void NextShowsCarTwoInTheShowroom()
 	{
 		Start();
 		Click("ButtonNextTexture");
@@ -87,7 +87,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M4_UpgradeRaisesTheLiftAndBuysALevel()
+	public void UpgradeRaisesTheLiftAndBuysALevel()
 	{
 		Start();
 		BuyShownCar();
@@ -109,7 +109,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M5_StartDrivesTheCarOutAndLoadsTheCountries()
+	public void StartDrivesTheCarOutAndLoadsTheCountries()
 	{
 		Start();
 		BuyShownCar();
@@ -128,7 +128,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M6_InfoButtonLoadsLevelSeven()
+	public void InfoButtonLoadsLevelSeven()
 	{
 		Start();
 		Click("  ");
@@ -136,7 +136,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M7_ShowroomCarsSetUpDriveWhenChosenAndReportHits()
+	public void ShowroomCarsSetUpDriveWhenChosenAndReportHits()
 	{
 		Start();
 		Assert.Equal(0.16f, Wheel("Jeep01/FrontLeftWheel").suspensionDistance);
@@ -156,7 +156,7 @@ public class GarageTest : GameTest
 	}
 
 	[Fact]
-	public void M8_EngineSoundFollowsTheRpmAndTheCameraCirclesTheCar()
+	public void EngineSoundFollowsTheRpmAndTheCameraCirclesTheCar()
 	{
 		Start();
 		Wheel("Jeep01/RealLeftWheel").rpm = 600;

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// I1, C1, T1, P1, P2: the menus around the garage, through the example's scenes and the frame loop.
+// The menus around the garage, through the example's scenes and the frame loop.
 public class MenusTest : GameTest
 {
 	string Records { get { return Path.Combine(DataPath, "recors02.txt"); } }
@@ -40,7 +40,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void I1_InfoShowsCreditsSlidesStoreIconsInAndGoesBack()
+	public void InfoShowsCreditsSlidesStoreIconsInAndGoesBack()
 	{
 		AfterGarage();
 		Load(7);
@@ -58,7 +58,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void I1_TestModeResetsRewriteTheFilesAndLoadTheGarage()
+	public void TestModeResetsRewriteTheFilesAndLoadTheGarage()
 	{
 		AfterGarage();
 		JSelectMenu.AllLevelUnLockAndMoneyButton = 1;
@@ -76,7 +76,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void I1_OldInfoOpensItsNamedLinksAndGoesBack()
+	public void OldInfoOpensItsNamedLinksAndGoesBack()
 	{
 		JSelectMenu.IosOrAndroid = 1;
 		Own<JSelectInfoBackOld>();
@@ -89,7 +89,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void C1_CountrySelectPicksTheFirstCountry()
+	public void CountrySelectPicksTheFirstCountry()
 	{
 		AfterGarage();
 		Load(8);
@@ -106,7 +106,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void C1_DragOrKeyScrollsWithEasingAndCardClickIsIgnoredMeanwhile()
+	public void DragOrKeyScrollsWithEasingAndCardClickIsIgnoredMeanwhile()
 	{
 		AfterGarage();
 		Load(8);
@@ -139,7 +139,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void C1_OldCountrySelectPicksGreeceOrItaly()
+	public void OldCountrySelectPicksGreeceOrItaly()
 	{
 		Own<JSelectCountry1>();
 		Click("GREECE");
@@ -155,7 +155,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void T1_StageOneIsOpenAndLoadsTheRace()
+	public void StageOneIsOpenAndLoadsTheRace()
 	{
 		AfterGarage();
 		JSelectMenu.WhatCountrySelect = 1;
@@ -168,7 +168,7 @@ public class MenusTest : GameTest
 
 	// Stage n opens only once stage n-1 is marked "ok" in the records file; a locked one loads nothing.
 	[Fact]
-	public void T1_EachStageUnlocksOnlyByThePreviousOne()
+	public void EachStageUnlocksOnlyByThePreviousOne()
 	{
 		AfterGarage();
 		JSelectMenu.WhatCountrySelect = 1;
@@ -192,7 +192,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void P1_BeforeTheRaceShowsTimesAndRaceLoadsTheStage()
+	public void BeforeTheRaceShowsTimesAndRaceLoadsTheStage()
 	{
 		AfterGarage();
 		JSelectMenu.PistaSelect = 1;
@@ -215,7 +215,7 @@ public class MenusTest : GameTest
 
 	// The last stage this version has (6) races on level 15; past it Race goes to coming soon.
 	[Fact]
-	public void P1_RaceLoadsTheLastStageOrComingSoonPastIt()
+	public void RaceLoadsTheLastStageOrComingSoonPastIt()
 	{
 		AfterGarage();
 		foreach ((int stage, int level) in new[] { (6, 15), (7, 2) })
@@ -229,7 +229,7 @@ public class MenusTest : GameTest
 
 	// Each visit counts slot 0 down from 6; at 0 the rate box asks, and each answer sets the next count.
 	[Fact]
-	public void P1_RateCountdownAndItsThreeAnswers()
+	public void RateCountdownAndItsThreeAnswers()
 	{
 		AfterGarage();
 		JSelectMenu.PistaSelect = 1;
@@ -259,7 +259,7 @@ public class MenusTest : GameTest
 	}
 
 	[Fact]
-	public void P2_ComingSoonShowsTheMessageAndGoesBack()
+	public void ComingSoonShowsTheMessageAndGoesBack()
 	{
 		Load(2);
 		Assert.NotNull(Drawn("Rate it for more updates !"));

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Save jobs S1-S3: FILES (recors02.txt), FILES_DATA (data001.txt) and NEW_FILES0 (recors.txt).
+// The save files: FILES (recors02.txt), FILES_DATA (data001.txt) and NEW_FILES0 (recors.txt).
 public class SaveFilesTest : GameTest
 {
 	string Records { get { return Path.Combine(DataPath, "recors02.txt"); } }
@@ -26,7 +26,7 @@ public class SaveFilesTest : GameTest
 	}
 
 	[Fact]
-	public void S1_RecordsFileIsCreatedReadAndSavedBack()
+	public void RecordsFileIsCreatedReadAndSavedBack()
 	{
 		FILES.CreateFile();
 		string[] lines = File.ReadAllLines(Records);
@@ -50,7 +50,7 @@ public class SaveFilesTest : GameTest
 	}
 
 	[Fact]
-	public void S2_ProgressFileIsCreatedReadAndSavedBack()
+	public void ProgressFileIsCreatedReadAndSavedBack()
 	{
 		FILES_DATA.CreateFile();
 		Assert.Equal(70, File.ReadAllLines(Progress).Length);
@@ -72,7 +72,7 @@ public class SaveFilesTest : GameTest
 	}
 
 	[Fact]
-	public void S3_OldRecordsFileIsCreatedAndRead()
+	public void OldRecordsFileIsCreatedAndRead()
 	{
 		InDataPath(() =>
 		{

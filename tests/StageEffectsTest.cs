@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Race;
 
-// The stage's brake discs, wheels, skids, effects, gauges, touch buttons and computer cars (R8..R13)
+// The stage's brake discs, wheels, skids, effects, gauges, touch buttons and computer cars
 // through StageScene and the frame loop; physics reports are set as the typed commands set / collide do.
 public class StageEffectsTest : GameTest
 {
@@ -41,7 +41,7 @@ public class StageEffectsTest : GameTest
 	}
 
 	[Fact]
-	public void R8_BrakeDiscOnTheGroundSlowsTheCarUntilTheContactEnds()
+	public void BrakeDiscOnTheGroundSlowsTheCarUntilTheContactEnds()
 	{
 		Stage();
 		Engine.SetKey("up", true);
@@ -64,7 +64,7 @@ public class StageEffectsTest : GameTest
 	}
 
 	[Fact]
-	public void R9_WheelsSitOnTheirCollidersSpinAndSkid()
+	public void WheelsSitOnTheirCollidersSpinAndSkid()
 	{
 		Stage(frames: 5);
 		foreach (string w in Wheels) Assert.Equal(0.5f, Model(w).position.y, 3);
@@ -93,7 +93,7 @@ public class StageEffectsTest : GameTest
 	}
 
 	[Fact]
-	public void R10_DownshiftFlameAndWinFireworks()
+	public void DownshiftFlameAndWinFireworks()
 	{
 		Stage();
 		ParticleEmitter flame = Obj("FlogaSkasimata").GetComponent<ParticleEmitter>();
@@ -121,7 +121,7 @@ public class StageEffectsTest : GameTest
 	}
 
 	[Fact]
-	public void R11_GaugesFollowRpmSpeedAndSteering()
+	public void GaugesFollowRpmSpeedAndSteering()
 	{
 		Stage();
 		Obj("Player").GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 20);
@@ -149,7 +149,7 @@ public class StageEffectsTest : GameTest
 	}
 
 	[Fact]
-	public void R12_TouchButtonsPressWhileAFingerRestsOnThem()
+	public void TouchButtonsPressWhileAFingerRestsOnThem()
 	{
 		Screen.width = 1000;
 		Screen.height = 600;
@@ -178,7 +178,7 @@ public class StageEffectsTest : GameTest
 
 	// The computer car placed (as physics would move it) 130 then 100 short of each waypoint, facing it.
 	[Fact]
-	public void R13_ComputerCarDrivesRoundItsWaypointLoop()
+	public void ComputerCarDrivesRoundItsWaypointLoop()
 	{
 		Stage();
 		Transform car = Obj("AiCar1").transform;

@@ -23,7 +23,7 @@ public class StageTest : GameTest
 	static string Lap() { return GUI.Drawn.Find(r => r.Caption.StartsWith("Time ")).Caption; }
 
 	[Fact]
-	public void R1_CountdownBrakesThenStartsTheLapClock()
+	public void CountdownBrakesThenStartsTheLapClock()
 	{
 		Stage(frames: 1);
 		Assert.NotNull(Drawn("Go3Texture"));
@@ -44,7 +44,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R2_DrivingByKeysAndTouchButtons()
+	public void DrivingByKeysAndTouchButtons()
 	{
 		Stage(frames: 0);
 		PlayerCar_SUBARU.FilesDataDim[18] = 2;
@@ -107,7 +107,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R3_CheckpointsAndFinishPayTheWinner()
+	public void CheckpointsAndFinishPayTheWinner()
 	{
 		Stage();
 		Finish(30);
@@ -126,7 +126,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R4_NitroButtonSpendsABoost()
+	public void NitroButtonSpendsABoost()
 	{
 		Stage();
 		PlayerCar_SUBARU.NitroPosaExo = 3;
@@ -150,7 +150,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R5_HardHitOrDestroyTriggerBreaksSuspension()
+	public void HardHitOrDestroyTriggerBreaksSuspension()
 	{
 		Stage();
 		Wheel("FrontLeftWheel").groundHit = new WheelHit { force = 30000 };
@@ -168,7 +168,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R6_PauseStopsTimeAndOffersPlayRestartLeave()
+	public void PauseStopsTimeAndOffersPlayRestartLeave()
 	{
 		Stage();
 		Click("PauseTexture");
@@ -208,7 +208,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R7_CameraButtonCyclesViewsAndCamerasFollow()
+	public void CameraButtonCyclesViewsAndCamerasFollow()
 	{
 		Stage();
 		Assert.Equal(2, JSelectMenu.WhatCameraSelect);
@@ -239,7 +239,7 @@ public class StageTest : GameTest
 	}
 
 	[Fact]
-	public void R14_StageOnItsOwnHasUpAndNitroButtons()
+	public void StageOnItsOwnHasUpAndNitroButtons()
 	{
 		FILES.CreateFile();
 		FILES_DATA.CreateFile();

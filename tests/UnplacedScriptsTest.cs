@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static OwnObject;
 
-// X1..X5 and the inert scripts of JOBS.md: scripts that no scene places, each on an object of its own.
+// Scripts that no scene places, each on an object of its own.
 public class UnplacedScriptsTest : GameTest
 {
 	const TouchPhase Still = TouchPhase.Stationary;
@@ -43,7 +43,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X1_PlayerCarScript_JoystickAndKeysDriveSteerAndShift()
+	public void PlayerCarScript_JoystickAndKeysDriveSteerAndShift()
 	{
 		PlayerCar_Script car = Car();
 		Engine.SetTouches(Touch(Still, 600, 300), Touch(Still, 250, 240));
@@ -171,7 +171,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X2_TestCar_CountdownDrivingAndWheelsComingOff()
+	public void TestCar_CountdownDrivingAndWheelsComingOff()
 	{
 		PlayerCar_SUBARU_test car = TestCar();
 		Engine.SetKey("up", true);
@@ -192,7 +192,7 @@ public class UnplacedScriptsTest : GameTest
 		Assert.Empty(Engine.Errors);
 	}
 	[Fact]
-	public void X3_Drive_ButtonsAndArrowKeysMoveTheArcadeCar()
+	public void Drive_ButtonsAndArrowKeysMoveTheArcadeCar()
 	{
 		drive car = Make<drive>("Car", typeof(Rigidbody), typeof(AudioSource));
 		Engine.SetKey("up", true);
@@ -258,7 +258,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X4_NitroPressButton_SpendsOneBoostPerPressAndHides()
+	public void NitroPressButton_SpendsOneBoostPerPressAndHides()
 	{
 		ArrowNitroPrinApoTriaNITROPRESS nitro = Make<ArrowNitroPrinApoTriaNITROPRESS>("ArrowNitro");
 		GUITexture button = nitro.GetComponent<GUITexture>();
@@ -295,7 +295,7 @@ public class UnplacedScriptsTest : GameTest
 		Assert.Equal(0, PlayerCar_SUBARU.NitroPosaExo);
 	}
 	[Fact]
-	public void X5_CarsMove_SlidesBackAlongZInFixedSteps()
+	public void CarsMove_SlidesBackAlongZInFixedSteps()
 	{
 		CarsMove car = Make<CarsMove>("Car");
 		Engine.Frames(10);
@@ -307,7 +307,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X5_Cam_TurnsOneDegreeAboutEachAxisPerFrame()
+	public void Cam_TurnsOneDegreeAboutEachAxisPerFrame()
 	{
 		Cam cam = Make<Cam>("Camera");
 		Quaternion turn = Quaternion.Euler(1, 1, 1), expected = turn * turn * turn;
@@ -317,7 +317,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X5_IFpressCube_DragMovesIt()
+	public void IFpressCube_DragMovesIt()
 	{
 		IFpressCube cube = Make<IFpressCube>("Cube");
 		Engine.SetTouches(Touch(TouchPhase.Moved, 400, 240, 50, -25));
@@ -329,7 +329,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X5_ParticleGenerator_TapWhoseRayHitsSpawnsTheParticle()
+	public void ParticleGenerator_TapWhoseRayHitsSpawnsTheParticle()
 	{
 		Make<Camera>("Main Camera").gameObject.tag = "MainCamera";
 		Make<Collider>("Wall").transform.position = new Vector3(0, 0, 10);
@@ -348,7 +348,7 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X5_Test_RepeatButtonRaisesTheSliderMaximum()
+	public void Test_RepeatButtonRaisesTheSliderMaximum()
 	{
 		test gui = Make<test>("Gui");
 		Engine.Frame();
@@ -378,14 +378,14 @@ public class UnplacedScriptsTest : GameTest
 	}
 
 	[Fact]
-	public void X5_CrashController_WorksOutTheStrengthButPrintsNothing()
+	public void CrashController_WorksOutTheStrengthButPrintsNothing()
 	{
 		Assert.Equal("", Crash(typeof(CrashController)));
 		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
-	public void X5_CrashController1_PrintsTheCrashStrength()
+	public void CrashController1_PrintsTheCrashStrength()
 	{
 		Assert.Equal("4", Crash(typeof(CrashController1)));
 	}
