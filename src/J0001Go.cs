@@ -37,16 +37,16 @@ public class J0001Go : MonoBehaviour
 		this.audio.Stop();
 		FILES.ReadFile();
 		FILES_DATA.ReadFile();
-		this.Rate = (int)PlayerCar_SUBARU.FilesDataDim[0u];
+		this.Rate = (int)PlayerCar_SUBARU.FilesDataDim[0];
 		this.Rate--;
 
 		if (this.Rate <= 0)
 		{
-			PlayerCar_SUBARU.FilesDataDim[0u] = 2;
+			PlayerCar_SUBARU.FilesDataDim[0] = 2;
 		}
 		else
 		{
-			PlayerCar_SUBARU.FilesDataDim[0u] = this.Rate;
+			PlayerCar_SUBARU.FilesDataDim[0] = this.Rate;
 		}
 
 		FILES_DATA.SaveFile();
@@ -90,12 +90,12 @@ public class J0001Go : MonoBehaviour
 
 			if (GUI.Button(new Rect(Screen.width / 9, Screen.height / 2f, Screen.width / 5, Screen.height / 9), new GUIContent(this.ButtonRateTexture)))
 			{
-				float currentValue = PlayerCar_SUBARU.FilesDataDim[1u];
+				float currentValue = PlayerCar_SUBARU.FilesDataDim[1];
 				float rewardedValue = currentValue + 20000;
-				PlayerCar_SUBARU.FilesDataDim[1u] = rewardedValue;
+				PlayerCar_SUBARU.FilesDataDim[1] = rewardedValue;
 
 				FILES_DATA.SaveFile();
-				PlayerCar_SUBARU.FilesDataDim[0u] = (byte)120;
+				PlayerCar_SUBARU.FilesDataDim[0] = 120;
 				FILES_DATA.SaveFile();
 				this.Rate = 888;
 
@@ -122,7 +122,7 @@ public class J0001Go : MonoBehaviour
 
 			if (GUI.Button(new Rect(Screen.width / 1.42f, Screen.height / 2f, Screen.width / 5, Screen.height / 9), new GUIContent(this.ButtonLaterTexture)))
 			{
-				PlayerCar_SUBARU.FilesDataDim[0u] = 16;
+				PlayerCar_SUBARU.FilesDataDim[0] = 16;
 				FILES_DATA.SaveFile();
 				this.Rate = 888;
 			}
@@ -131,7 +131,7 @@ public class J0001Go : MonoBehaviour
 
 			if (GUI.Button(new Rect(Screen.width / 2.55f, Screen.height / 2f, Screen.width / 4.2f, Screen.height / 9), new GUIContent(this.ButtonNoThanksTexture)))
 			{
-				PlayerCar_SUBARU.FilesDataDim[0u] = 120;
+				PlayerCar_SUBARU.FilesDataDim[0] = 120;
 				FILES_DATA.SaveFile();
 				this.Rate = 888;
 			}

@@ -125,9 +125,9 @@ public class JSelectCountry : MonoBehaviour {
 
 
 	public virtual void Start (){
-		GuiMoveLRmioneteSiga = (float)0 ;
-		GuiHowFastMoveLR = (float)0 ;
-		GuiMoveLR = (float)50 ;
+		GuiMoveLRmioneteSiga = 0 ;
+		GuiHowFastMoveLR = 0 ;
+		GuiMoveLR = 50 ;
 		audio.Stop();
 	}
 
